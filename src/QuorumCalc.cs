@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 
-using cSQLRoutine;
-using MiscRoutine;
 
 namespace PrireVia
 {

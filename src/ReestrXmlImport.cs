@@ -5,32 +5,6 @@ using System.IO;
 
 namespace PrireVia
 {
-  public class ReestrXmlRowInfo
-  {
-    public string sh_type		= "2";
-    public string account		= "";
-    public string name			= "";
-    public string region		= "";
-    public string district		= "";
-    public string city			= "";
-    public string street		= "";
-    public string house			= "";
-    public string aprt			= "";
-    public string postcode	= "";
-    public string address		= "";
-    public string idcode		= "";
-    public string doctype		= "";
-    public string docserie	= "";
-    public string docnum		= "";
-    public string docdate		= "";
-    public string docwho		= "";
-    public string inn				= "";
-    public string bdate			= "";
-    public double share			= 0;
-    public double vshare		= 0;
-    public string country		= "";
-  }
-
 	class ReestrXmlImport
 	{
     public int       m_r_id      = 0;

@@ -146,6 +146,21 @@ namespace PrireVia
             }
         }
 
+        public static void FillGrid(string commandText, DataGridView myDataGridView, string prefix, int selectedIndex)
+        {
+            FillGrid(commandText, myDataGridView, prefix, selectedIndex, false, null, false);
+        }
+
+        public static void FillGrid(string commandText, DataGridView myDataGridView, string prefix, int selectedIndex, bool viewShortValue)
+        {
+            FillGrid(commandText, myDataGridView, prefix, selectedIndex, viewShortValue, null, false);
+        }
+
+        /// <summary>
+        /// t_commission_member.cm_commission_type: 0 is the registration commission.
+        /// </summary>
+        public enum commission_type { zzag = 0 }
+
         public static void FillGridFast(string commandText, DataGridView myDataGridView, int idfieldidx, int selectedid, int colorfieldidx, List<myColorConditionField> colorCondition, bool autosize, int toprows)
         {
             List<string[]> myTable = new List<string[]>();

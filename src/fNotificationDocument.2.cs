@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using cX;
-using ReportPathLib;
-using cF;
 
 namespace PrireVia
 {
@@ -89,7 +86,61 @@ namespace PrireVia
             }
         }
 
+        /// <summary>
+        /// One page of the "[start]" body per shareholder with the shareholder's data, as in
+        /// delivery_msgWrite.
+        /// </summary>
+        public static string ShareholdersInfoWrite(int[] sh_id, int f_id, string t_id, decimal print_count, bool bopen)
+        {
+            using (new cWaitCursor())
+            {
+                string templ_str = get_template(f_id, t_id, "", "Інформація про акціонера");
+                if (templ_str == "")
+                {
+                    return "";
+                }
+                string ret_str = templ_str.Substring(0, templ_str.IndexOf("[start]"));
+                string templ = templ_str.Substring(templ_str.IndexOf("[start]") + 7);
+                templ = templ.Substring(0, templ.LastIndexOf('}'));
+                string ea_id = cMisc.SelectFieldValue("v_zza", "ea_id", "where zza_id = " + fMain.zza_id);
+                templ = templ.Replace("[ea_name]", cMisc.SelectFieldValue("v_emitent_attributes", "ea_name", "where ea_id = " + ea_id));
+                for (int i = 0; i < sh_id.Count(); i++)
+                {
+                    Dictionary<string, string> sh = cSQL.SelectRowToMap("select * from v_shareholder where sh_id = " + sh_id[i]);
+                    if (i > 0)
+                    {
+                        ret_str += "\\sectd\\sect";
+                    }
+                    string str_t = templ;
+                    foreach (string field in new string[] { "sh_name", "sh_identification", "sh_inn", "sh_account_number", "s_name_long" })
+                    {
+                        str_t = str_t.Replace("[" + field + "]", cMisc.PrepareForRtfOut(sh[field]));
+                    }
+                    str_t = str_t.Replace("[sh_address]", cMisc.PrepareForRtfOut(cMisc.ModifyAddress(sh["sh_address"], sh["sh_country"])));
+                    str_t = str_t.Replace("[sh_kl_share]", Convert.ToDouble(sh["sh_kl_share"]).ToString("#,#0", System.Globalization.CultureInfo.CurrentCulture));
+                    str_t = str_t.Replace("[sh_vote_share]", Convert.ToDouble(sh["sh_vote_share"]).ToString("#,#0", System.Globalization.CultureInfo.CurrentCulture));
+                    ret_str += str_t;
+                }
+                ret_str += "}";
+                return process_report(ret_str, cMisc.filePath + (sh_id.Count() == 1 ? "shareholders_info.rtf" : "shareholders_infos.rtf"), print_count, bopen, false);
+            }
+        }
+
         public static void RegistrationFormWrite(int my_sr_id, decimal print_count, bool bopen, string suffix)
+        {
+            RegistrationFormWrite(my_sr_id, print_count, bopen, suffix, "registration_form");
+        }
+
+        /// <summary>
+        /// The registration form of co-owners of one account, built from the first co-owner's
+        /// registration; all co-owners are named on it.
+        /// </summary>
+        public static void RegistrationFormWriteJO(int sr_id, decimal print_count, bool bopen, string suffix)
+        {
+            RegistrationFormWrite(sr_id, print_count, bopen, suffix, "registration_form_coowners");
+        }
+
+        private static void RegistrationFormWrite(int my_sr_id, decimal print_count, bool bopen, string suffix, string tt_name)
         {
             using (new cWaitCursor())
             {
@@ -177,17 +228,22 @@ namespace PrireVia
                 fieldsInternalDict["sr_id"] = my_sr_id.ToString();
                 fieldsInternalDict["sh_vote_share"] = Convert.ToDouble(cSQL.GetFieldValue(aList[0], "sh_vote_share")).ToString("#,#0", System.Globalization.CultureInfo.CurrentCulture);
                 fieldsInternalDict["registrator_name"] = cMisc.SelectFieldValue("t_user", "u_pib", "where u_id = " + fAutorization.u_id);
+                if (tt_name == "registration_form_coowners")
+                {
+                    fieldsInternalDict["sh_name"] = string.Join("\\par ", cSQL.SelectToStringList("select sh_name from t_shareholder where r_id = " + cSQL.GetFieldValue(aList[0], "r_id") +
+                        " and s_id = " + cSQL.GetFieldValue(aList[0], "s_id") + " and sh_account_number = (select sh_account_number from t_shareholder where sh_id = " + sh_id + ") order by sh_id").Select(r => cMisc.PrepareForRtfOut(r[0])));
+                }
 
 
                 // This query accepts a template bound to this emitent or one with no emitent. The
                 // ordering by e_id desc decides which row comes first when both exist.
                 generate_report(
-                    cMisc.ToInt32Safe(cMisc.SelectFieldValue("v_template", "f_id", "where tt_name = 'registration_form' and (e_id = " + fMain.e_id + " or e_id is null) order by e_id desc")),
+                    cMisc.ToInt32Safe(cMisc.SelectFieldValue("v_template", "f_id", "where tt_name = '" + tt_name + "' and (e_id = " + fMain.e_id + " or e_id is null) order by e_id desc")),
                     "",
                     "",
                     "Форма реєстрації акціонера (представника акціонера)",
                     fieldsInternalDict,
-                    cMisc.filePath + "registration_form" + suffix + ".rtf",
+                    cMisc.filePath + tt_name + suffix + ".rtf",
                     print_count,
                     bopen,
                     false);

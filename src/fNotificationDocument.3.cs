@@ -1,8 +1,7 @@
 namespace PrireVia
 {
-    public class fNotificationDocument : System.Windows.Forms.Form
+    public partial class fNotificationDocument : System.Windows.Forms.Form
     {
-        private System.Windows.Forms.ComboBox template;
 
         /// <summary>
         /// Builds the registration commission report from the template chosen in the combo box and

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.Globalization;
-using ExtComm;
 using clFilePanel;
 using System.Xml.Xsl;
 using System.Xml.XPath;

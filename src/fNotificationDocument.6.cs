@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data;
-using clUtility;
-using cSQL = clUtility.AdoCSQL;
 using clFilePanel;
-using clDocx;
-using Rb_Core.DecisionQuorumVerification;
 namespace PrireVia
 {
     public partial class fNotificationDocument : Form

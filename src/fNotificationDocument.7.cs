@@ -9,7 +9,6 @@ namespace PrireVia
 {
     public partial class fNotificationDocument : System.Windows.Forms.Form
     {
-        private ComboBox template;
 
         /// <summary>
         /// Builds the report section for one sub-question sa_id from the agenda template. index is

@@ -324,7 +324,7 @@ namespace PrireVia
 			return full_file_path;
 		}
 
-		public static string generate_report(int f_id, string t_id, string template_name, string template_name_err, System.Collections.Generic.Dictionary<string, string> template_params, string file_name, decimal print_count, bool bopen, bool silent)
+		public static string generate_report(int f_id, string t_id, string template_name, string template_name_err, System.Collections.Generic.Dictionary<string, string> template_params, string file_name, decimal print_count = 0, bool bopen = false, bool silent = false)
 		{
 			// Получим содержимое файла формирования повідомлення. Пробуем получить его их базы данных
 			string str_text = get_template(f_id, t_id, template_name, template_name_err);

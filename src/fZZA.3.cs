@@ -579,7 +579,7 @@ namespace PrireVia {
                 return;
             }
             if (!EcKSLicence.CheckLicenceDate()) { return; }
-            if (!cMisc.ZZARegistrationFinished(true)) { return; }
+            if (!cMisc.ZZARegistrationFinished(true, 0)) { return; }
 
             // A shareholder belongs to a register date, so at least one t_reestr row must exist
             // for this meeting.

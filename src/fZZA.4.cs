@@ -679,5 +679,19 @@ namespace PrireVia
             if (!zza_secretary_differs.Checked) zza_secretary_assign.SelectedIndex = zza_head_assign.SelectedIndex;
             zza_decision_date_ValueChanged(sender, e);
         }
+
+        private void zza_head_comment_TextChanged(object sender, EventArgs e)
+        {
+            if (!zza_secretary_differs.Checked) zza_secretary_comment.Text = zza_head_comment.Text;
+            zza_decision_date_ValueChanged(sender, e);
+        }
+
+        private void zza_secretary_assign_TextChanged(object sender, EventArgs e)
+        {
+            // As for the head, index 0 of the secretary choice needs no comment.
+            if (zza_secretary_assign.SelectedIndex == 0) zza_secretary_comment.Text = "";
+            zza_secretary_comment.Enabled = zza_secretary_differs.Checked && zza_secretary_assign.SelectedIndex != 0;
+            zza_decision_date_ValueChanged(sender, e);
+        }
     }
 }
