@@ -18,7 +18,6 @@ namespace PrireVia
             this.components = new System.ComponentModel.Container();
             System.Windows.Forms.DataGridViewCellStyle headerStyle = new System.Windows.Forms.DataGridViewCellStyle();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.bDelete = new System.Windows.Forms.Button();
             this.bOpen = new System.Windows.Forms.Button();
             this.dgvZZA = new System.Windows.Forms.DataGridView();
             this.zza_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -31,7 +30,6 @@ namespace PrireVia
             this.zza_reestr_date = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cmsZZA = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.smiOpen = new System.Windows.Forms.ToolStripMenuItem();
-            this.smiDelete = new System.Windows.Forms.ToolStripMenuItem();
             this.bOk = new System.Windows.Forms.Button();
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvZZA)).BeginInit();
@@ -43,7 +41,6 @@ namespace PrireVia
             this.groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.groupBox1.Controls.Add(this.bDelete);
             this.groupBox1.Controls.Add(this.bOpen);
             this.groupBox1.Controls.Add(this.dgvZZA);
             this.groupBox1.Location = new System.Drawing.Point(7, 3);
@@ -52,23 +49,11 @@ namespace PrireVia
             this.groupBox1.TabIndex = 0;
             this.groupBox1.TabStop = false;
             // 
-            // bDelete
-            // 
-            this.bDelete.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.bDelete.Enabled = false;
-            this.bDelete.Location = new System.Drawing.Point(617, 354);
-            this.bDelete.Name = "bDelete";
-            this.bDelete.Size = new System.Drawing.Size(78, 23);
-            this.bDelete.TabIndex = 2;
-            this.bDelete.Text = "Видалити";
-            this.bDelete.UseVisualStyleBackColor = true;
-            this.bDelete.Click += new System.EventHandler(this.bDelete_Click);
-            // 
             // bOpen
             // 
             this.bOpen.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.bOpen.Enabled = false;
-            this.bOpen.Location = new System.Drawing.Point(533, 354);
+            this.bOpen.Location = new System.Drawing.Point(617, 354);
             this.bOpen.Name = "bOpen";
             this.bOpen.Size = new System.Drawing.Size(78, 23);
             this.bOpen.TabIndex = 1;
@@ -162,8 +147,7 @@ namespace PrireVia
             // cmsZZA
             // 
             this.cmsZZA.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.smiOpen,
-            this.smiDelete});
+            this.smiOpen});
             this.cmsZZA.Name = "cmsZZA";
             this.cmsZZA.Size = new System.Drawing.Size(154, 48);
             // 
@@ -175,14 +159,6 @@ namespace PrireVia
             this.smiOpen.Size = new System.Drawing.Size(153, 22);
             this.smiOpen.Text = "Відкрити...";
             this.smiOpen.Click += new System.EventHandler(this.bOpen_Click);
-            // 
-            // smiDelete
-            // 
-            this.smiDelete.Enabled = false;
-            this.smiDelete.Name = "smiDelete";
-            this.smiDelete.Size = new System.Drawing.Size(153, 22);
-            this.smiDelete.Text = "Видалити";
-            this.smiDelete.Click += new System.EventHandler(this.bDelete_Click);
             // 
             // bOk
             // 
@@ -217,7 +193,6 @@ namespace PrireVia
         }
 
         private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.Button bDelete;
         private System.Windows.Forms.Button bOpen;
         private System.Windows.Forms.DataGridView dgvZZA;
         private System.Windows.Forms.DataGridViewTextBoxColumn zza_id;
@@ -230,7 +205,6 @@ namespace PrireVia
         private System.Windows.Forms.DataGridViewTextBoxColumn zza_reestr_date;
         private System.Windows.Forms.ContextMenuStrip cmsZZA;
         private System.Windows.Forms.ToolStripMenuItem smiOpen;
-        private System.Windows.Forms.ToolStripMenuItem smiDelete;
         private System.Windows.Forms.Button bOk;
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace PrireVia
@@ -31,11 +30,9 @@ namespace PrireVia
         {
             // v_zza gives the date as dd.MM.yyyy text, so the order comes from t_zza.zza_date.
             cMisc.FillGrid("select v.* from v_zza as v inner join t_zza as t on t.zza_id = v.zza_id where v.e_id = " + fMain.e_id + " order by t.zza_date desc, v.zza_id desc", dgvZZA, "", selectedIndex, false, null, true);
-            // Open and delete read the row of the first selected cell, so they need a row.
+            // Open reads the row of the first selected cell, so they need a row.
             bOpen.Enabled = dgvZZA.RowCount >= 1;
-            bDelete.Enabled = bOpen.Enabled;
             smiOpen.Enabled = bOpen.Enabled;
-            smiDelete.Enabled = bOpen.Enabled;
         }
 
         /// <summary>
@@ -83,53 +80,6 @@ namespace PrireVia
             if (e.RowIndex >= 0)
             {
                 bOpen_Click(sender, e);
-            }
-        }
-
-        /// <summary>
-        /// Deletes a meeting that holds nothing but what the wizard made (the meeting row, its
-        /// stages and quorum settings). A meeting with agenda items, shareholder lists, ballots,
-        /// commission members or documents is refused, so no work entered in the card is lost
-        /// and no rows are left pointing at a deleted meeting.
-        /// </summary>
-        private void bDelete_Click(object sender, EventArgs e)
-        {
-            if (!EcKSLicence.CheckLicenceDate()) return;
-
-            int zza_id = SelectedZzaId();
-            if (zza_id == 0) return;
-
-            if (zza_id == fMain.zza_id && ZzaFormsOpen())
-            {
-                MessageBox.Show("Спочатку закрийте вікна даних Загальних зборів акціонерів", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                return;
-            }
-
-            string s = "";
-            if (cMisc.QueryHasRows("select a_id from t_agenda where zza_id = " + zza_id)) s += "- питання порядку денного\n";
-            if (cMisc.QueryHasRows("select r_id from t_reestr where zza_id = " + zza_id)) s += "- переліки акціонерів\n";
-            if (cMisc.QueryHasRows("select b_id from t_bulletin where zza_id = " + zza_id)) s += "- бюлетені\n";
-            if (cMisc.QueryHasRows("select cm_id from t_commission_member where zza_id = " + zza_id)) s += "- члени комісій\n";
-            if (cMisc.QueryHasRows("select d_id from v_document where dt_purpose = 't_zza' and table_id = " + zza_id)) s += "- документи\n";
-            if (s != "")
-            {
-                MessageBox.Show("Неможливо видалити дані Загальні збори акціонерів, оскільки до них внесено:\n" + s + "Спочатку видаліть ці дані в картці Загальних зборів акціонерів.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                return;
-            }
-
-            if (MessageBox.Show("Ви дійсно бажаєте видалити дані Загальні збори акціонерів?", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-            {
-                List<cSQL.myFieldValue> lFV = new List<cSQL.myFieldValue>();
-                List<cSQL.myFieldValue> lFVW = new List<cSQL.myFieldValue>();
-
-                cSQL.AddToList(lFVW, "zza_id", zza_id.ToString());
-                cSQL.mModify("DELETE", "t_phase_executor", lFV, lFVW);
-                cSQL.mModify("DELETE", "t_zza_shares_quorum", lFV, lFVW);
-                cSQL.mModify("DELETE", "t_zza", lFV, lFVW);
-
-                if (fMain.zza_id == zza_id) fMain.zza_id = 0;
-
-                FormRefresh(0);
             }
         }
 
