@@ -1,0 +1,12 @@
+#!/bin/bash
+# Runs the tests on an Xvfb display against a stand-in database of their own: stubs/start.sh
+# with its own folder and ports, made anew for each run.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+export STANDIN_RUN_DIR=$PWD/stubs/.run-test STANDIN_PORT=14331 STANDIN_PG_PORT=15433 STANDIN_KDC_PORT=18889
+stubs/start.sh stop >/dev/null 2>&1 || true
+rm -rf "$STANDIN_RUN_DIR"
+eval "$(stubs/start.sh)"
+trap 'stubs/start.sh stop >/dev/null 2>&1' EXIT
+export PRIREVIA_TEST_SERVER=localhost,$STANDIN_PORT MONO_IOMAP=all LANG=uk_UA.UTF-8
+xvfb-run -a dotnet test tests/PrireVia.Tests "$@"
