@@ -332,7 +332,7 @@ namespace PrireVia
             try
             {
                 fs = System.IO.File.Open(fn, System.IO.FileMode.Create);
-                System.IO.StreamWriter write = new System.IO.StreamWriter(fs, System.Text.Encoding.Default);
+                System.IO.StreamWriter write = new System.IO.StreamWriter(fs, System.Text.Encoding.GetEncoding(1251));
                 // WriteLine appends a trailing line break after the text.
                 write.WriteLine(str);
                 write.Close();
@@ -350,7 +350,7 @@ namespace PrireVia
                         {
                             fn = name + i.ToString() + extention;
                             fs = System.IO.File.Open(fn, System.IO.FileMode.Create);
-                            System.IO.StreamWriter write = new System.IO.StreamWriter(fs, System.Text.Encoding.Default);
+                            System.IO.StreamWriter write = new System.IO.StreamWriter(fs, System.Text.Encoding.GetEncoding(1251));
                             write.WriteLine(str);
                             write.Close();
                             fs.Close();
@@ -387,7 +387,7 @@ namespace PrireVia
             try
             {
                 fs = System.IO.File.Open(fn, System.IO.FileMode.Create);
-                System.IO.StreamWriter write = new System.IO.StreamWriter(fs, System.Text.Encoding.Default);
+                System.IO.StreamWriter write = new System.IO.StreamWriter(fs, System.Text.Encoding.GetEncoding(1251));
                 foreach (string s in str)
                 {
                     string srt2 = s.Replace("..", ".");
@@ -409,7 +409,7 @@ namespace PrireVia
                         {
                             fn = name + i.ToString() + extention;
                             fs = System.IO.File.Open(fn, System.IO.FileMode.Create);
-                            System.IO.StreamWriter write = new System.IO.StreamWriter(fs, System.Text.Encoding.Default);
+                            System.IO.StreamWriter write = new System.IO.StreamWriter(fs, System.Text.Encoding.GetEncoding(1251));
                             foreach (string s in str)
                             {
                                 write.WriteLine(s.Replace("..", "."));
