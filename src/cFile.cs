@@ -312,7 +312,7 @@ namespace PrireVia
         
 
         /// <summary>
-        /// Writes the text with the system ANSI code page. When the target is locked and silent is
+        /// Writes the text in the Cyrillic ANSI code page 1251. When the target is locked and silent is
         /// true, or the user agrees, numbered names 1 to 50 are tried; the path actually written is
         /// returned, or "" on failure.
         /// </summary>

@@ -51,6 +51,6 @@ CREATE VIEW sys.objects AS
 CREATE FUNCTION object_id(name text, objtype text DEFAULT NULL) RETURNS int
 LANGUAGE sql STABLE AS $$
   SELECT o.object_id FROM sys.objects o
-  WHERE o.name = lower(regexp_replace(regexp_replace(name, '^.*[.]', ''), '[]["]', '', 'g'))
+  WHERE o.name = lower(regexp_replace(regexp_replace($1, '^.*[.]', ''), '[]["]', '', 'g'))
     AND (objtype IS NULL OR o.type = upper(trim(objtype)))
 $$;

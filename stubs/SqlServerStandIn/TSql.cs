@@ -348,6 +348,25 @@ public static class TSql
                 continue;
             }
 
+            // STRING_AGG(x, sep) WITHIN GROUP (ORDER BY ...) -> string_agg(x, sep ORDER BY ...)
+            if (t.Is("STRING_AGG") && i + 1 < s.Count && s[i + 1].Kind == TK.Open)
+            {
+                int close = Match(s, i + 1);
+                if (close + 3 < s.Count && s[close + 1].Is("WITHIN") && s[close + 2].Is("GROUP") && s[close + 3].Kind == TK.Open)
+                {
+                    int gclose = Match(s, close + 3);
+                    var inner = Translate(s.GetRange(i + 2, close - i - 2));
+                    var order = Translate(s.GetRange(close + 4, gclose - close - 4));
+                    o.Add(new Tok(TK.Word, "string_agg", t.Space));
+                    o.Add(new Tok(TK.Open, "(", false));
+                    o.AddRange(inner);
+                    o.AddRange(order);
+                    o.Add(new Tok(TK.Close, ")", false));
+                    i = gclose;
+                    continue;
+                }
+            }
+
             if (t.Kind == TK.Word && i + 1 < s.Count && s[i + 1].Kind == TK.Open)
             {
                 int close = Match(s, i + 1);
