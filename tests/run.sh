@@ -8,5 +8,8 @@ stubs/start.sh stop >/dev/null 2>&1 || true
 rm -rf "$STANDIN_RUN_DIR"
 eval "$(stubs/start.sh)"
 trap 'stubs/start.sh stop >/dev/null 2>&1' EXIT
-export PRIREVIA_TEST_SERVER=localhost,$STANDIN_PORT MONO_IOMAP=all LANG=uk_UA.UTF-8
+# The program keeps its files, and reads the template update folders, in %Temp%\PrireVia\.
+export Temp=$STANDIN_RUN_DIR/temp MONO_IOMAP=all LANG=uk_UA.UTF-8
+mkdir -p "$Temp/PrireVia"
+cp -r src/update1* "$Temp/PrireVia/"
 xvfb-run -a dotnet test tests/PrireVia.Tests "$@"

@@ -51,7 +51,7 @@ namespace PrireVia.Tests
             catch (TargetInvocationException e) { throw e.InnerException; }
         }
 
-        /// <summary>When a form named formName opens (modal), run fill on it.</summary>
+        /// <summary>When a form named formName opens, run fill on it (once per form).</summary>
         public Ui On(string formName, Action<Form> fill)
         {
             dialogs[formName] = fill;
@@ -77,10 +77,12 @@ namespace PrireVia.Tests
                         Messages.Add(Get<string>(f, "msgbox_text"));
                         f.DialogResult = Answer;
                     }
-                    else if (f.Modal && dialogs.ContainsKey(f.Name))
+                    else if (dialogs.ContainsKey(f.Name))
                     {
+                        // Run outside this tick, so that message boxes the fill opens are answered.
                         handled.Add(f);
-                        dialogs[f.Name](f);
+                        Form form = f;
+                        form.BeginInvoke(new Action(() => dialogs[form.Name](form)));
                     }
                 }
             };
