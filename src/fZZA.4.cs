@@ -607,7 +607,7 @@ namespace PrireVia
         private void dgvShareholders_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
             if (dgvShareholders.SelectedRows.Count == 0) return;
-            int sh_id = cMisc.ToInt32Safe(dgvShareholders.Rows[dgvShareholders.SelectedCells[0].RowIndex].Cells[0].Value);
+            int sh_id = cMisc.ToInt32Safe(dgvShareholders.Rows[e.RowIndex].Cells[0].Value);
             int sh_from_dbf = cMisc.ToInt32Safe(cMisc.SelectFieldValue("t_shareholder", "sh_from_dbf", "where sh_id = " + sh_id));
             // The menu check shows that a shareholder can be edited, meaning sh_from_dbf is 0.
             smiEditShareholderEnabled.Checked = (sh_from_dbf == 0);

@@ -240,7 +240,7 @@ namespace PrireVia
                                     // Fallback date from the file name, expected as yyyyMMdd. For
                                     // example, "20210415" is inserted as "15.04.2021" and stored
                                     // as rdate "20210415".
-                                    if (fnsplit[1].Length == 8 && DateTime.TryParse(fnsplit[1], out date1))
+                                    if (fnsplit[1].Length == 8 && DateTime.TryParseExact(fnsplit[1], "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out date1))
                                     {
                                         fReestrAdd.InsertReestrDate(fnsplit[1].Substring(6, 2) + "." + fnsplit[1].Substring(4, 2) + "." + fnsplit[1].Substring(0, 4));
                                         rdate = fnsplit[1];
