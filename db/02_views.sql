@@ -95,13 +95,15 @@ JOIN v_share_list sl ON sl.s_id = sh.s_id
 LEFT JOIN t_shareholder_registered sr ON sr.sh_id = sh.sh_id
 GO
 
--- Rows of register r_id whose owner (same account, same issue) had another name or address in
--- the older register old_r_id.
+-- Rows of register r_id whose owner (same account, same issue, same name in the register, so
+-- co-owners of one account are not paired) had another name or address in the older register
+-- old_r_id.
 CREATE VIEW v_shareholders_compare AS
 SELECT n.r_id, o.r_id AS old_r_id, n.sh_id, o.sh_id AS old_sh_id,
        n.sh_name, n.sh_address, o.sh_name AS old_sh_name, o.sh_address AS old_sh_address
 FROM t_shareholder n
 JOIN t_shareholder o ON o.sh_account_number = n.sh_account_number AND o.s_id = n.s_id AND o.r_id <> n.r_id
+    AND o.sh_name_reestr = n.sh_name_reestr
 WHERE n.sh_name <> o.sh_name
    OR n.sh_address <> o.sh_address
    OR (n.sh_address IS NULL AND o.sh_address IS NOT NULL)

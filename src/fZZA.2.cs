@@ -1761,6 +1761,7 @@ namespace PrireVia
             this.smiShareholdersCompare.Name = "smiShareholdersCompare";
             this.smiShareholdersCompare.Size = new System.Drawing.Size(347, 22);
             this.smiShareholdersCompare.Text = "Імпорт адрес акціонерів з попереднього переліку";
+            this.smiShareholdersCompare.Click += new System.EventHandler(this.bShareholderCompare_Click);
             // 
             // tpBulletin
             // 
