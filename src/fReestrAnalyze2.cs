@@ -147,8 +147,9 @@ namespace PrireVia
             int spis_index = 1;
             list.Clear();
             // The join pairs rows by account number, and the SQL keeps every pair whose names
-            // differ in any way. The loop below then drops pairs that differ only in case, outer
-            // spaces or doubled spaces.
+            // differ in any way, unless the newer name was already on that account (a co-owner).
+            // The loop below then drops pairs that differ only in case, outer spaces or doubled
+            // spaces.
             list = cSQL.SelectToList(string.Format("select "
                                                  + " a.sh_name as a_sh_name, "
                                                  + " b.sh_name as b_sh_name "
@@ -156,6 +157,7 @@ namespace PrireVia
                                                  + " (select * from t_shareholder WHERE r_id={0} and s_id={1}) a, " 
                                                  + " (select * from t_shareholder WHERE r_id={2} and s_id={3}) b "
                                                  + " where a.sh_account_number=b.sh_account_number and a.sh_name<>b.sh_name "
+                                                 + " and not exists (select * from t_shareholder c where c.r_id={2} and c.s_id={3} and c.sh_account_number=a.sh_account_number and c.sh_name=a.sh_name) "
                                                  + " order by a.sh_type, a.sh_name", this.r_n_id, qci.m_s_id, this.r_o_id, qci.m_s_id));
             if (list.Count > 0)
             {
@@ -189,6 +191,7 @@ namespace PrireVia
                                                  + " (select * from t_shareholder WHERE r_id={0} and s_id={1}) a, "
                                                  + " (select * from t_shareholder WHERE r_id={2} and s_id={3}) b "
                                                  + " where a.sh_account_number=b.sh_account_number and a.sh_address_reestr<>b.sh_address_reestr "
+                                                 + " and not exists (select * from t_shareholder c where c.r_id={2} and c.s_id={3} and c.sh_account_number=a.sh_account_number and c.sh_address_reestr=a.sh_address_reestr) "
                                                  + " order by a.sh_type, a.sh_address_reestr", this.r_n_id, qci.m_s_id, this.r_o_id, qci.m_s_id));
             // The counter restarts so the address list is numbered from 1, independently of the
             // name list.
