@@ -338,7 +338,7 @@ namespace PrireVia
 
                 sh_name = sr_representative = "";
                 // Holder and representative details fill in only on personal ballots; otherwise
-                // the registered block keeps its placeholders.
+                // the registered block is left out.
                 if (cMisc.SelectFieldValue("t_bulletin", "b_is_personal", "where b_id = " + b_id) == "1")
                 {
                     sh_name = cMisc.GetShName(sh_id);
@@ -353,12 +353,13 @@ namespace PrireVia
                         sh_identification = cMisc.PrepareForRtfOut(cMisc.SelectFieldValue("t_shareholder", "sh_identification", "where sh_id = " + sh_id));
                     }
                     templ_shareholder_registered = templ_shareholder_registered.Replace("[sh_name]", !isDummy ? sh_name : "______________________________________________");
-                    templ_shareholder_registered = templ_shareholder_registered.Replace("[sh_identification]", !isDummy ? "," + sh_identification : "");
+                    templ_shareholder_registered = templ_shareholder_registered.Replace("[sh_identification]", !isDummy && sh_identification != "" ? "," + sh_identification : "");
                     templ_representative_registered = templ_representative_registered.Replace("[sh_name_repr]", !isDummy ? sr_representative : "______________________________________________");
                     // With no representative, which is marked by "---", the representative
                     // sub-block is left out.
                     templ_shareholder_registered = templ_shareholder_registered.Replace("[representative_registered]", sr_representative == "---" ? "" : templ_representative_registered);
                 }
+                else templ_shareholder_registered = "";
 
                 bTempl_str = bTempl_str.Replace("[shareholder_registered]", templ_shareholder_registered);
 
@@ -440,17 +441,15 @@ namespace PrireVia
                             }
                         }
                         // The cells left empty in the last, partly filled row are cut out with an
-                        // empty placeholder, so no template text stays in them; if the last row
-                        // was full, this loop does nothing.
+                        // empty placeholder, so no template text stays in them.
+                        bool ibr_row_partly_filled = ibr_str_col_id > 0;
                         for(;ibr_str_col_id < ibr_str_col_count; ibr_str_col_id++)
                         {
                             string current_ibr_str_col = "";
                             cut_off_block(ref current_ibr_str, ref current_ibr_str_col, "<illegal_bulletin_reasons_cell" + (ibr_str_col_id + 1) + ">", "</illegal_bulletin_reasons_cell" + (ibr_str_col_id + 1) + ">", "");
                         }
-                        // The current row is always appended, even when the last one was full, so
-                        // the result then ends with a fresh copy of the row template that still
-                        // holds its cell markup.
-                        templ_ibr_str += current_ibr_str;
+                        // A partly filled last row is appended; after a full row no empty row is added.
+                        if (ibr_row_partly_filled) templ_ibr_str += current_ibr_str;
                     }
                 }
 
