@@ -13,7 +13,8 @@ namespace PrireVia
         public fEmitentList()
         {
             InitializeComponent();
-            FormRefresh();
+            // Filled once shown: a grid filled before it is shown selects its first row again.
+            Shown += delegate { FormRefresh(); };
         }
 
         /// <summary>

@@ -85,6 +85,9 @@ namespace PrireVia
                 f.ShowInTaskbar = false;
                 f.ShowDialog();
             }
+            // Under Mono without a window manager the main window gets no Activated when the
+            // dialog closes, so the title is rebuilt here as well.
+            fMain_Activated(sender, e);
         }
         /// <summary>
         /// The company can be changed in a modal dialog, so the title is rebuilt whenever the main
