@@ -301,6 +301,8 @@ namespace PrireVia
         ps_organ.Size = new Size(357, 21);
         ps_organ.TabIndex = 0;
         ps_organ.TextChanged += new EventHandler(ps_organ_TextChanged);
+        // Mono raises no TextChanged when the choice of a DropDownList changes.
+        ps_organ.SelectedIndexChanged += new EventHandler(ps_organ_TextChanged);
         //
         // fPublicServantPositionList
         //
