@@ -488,7 +488,7 @@ namespace PrireVia
             // devided into minor text words
             string[] MinorRaitingsWords = new string[] {"", "тисяч", "мільйонів", "мільярдів"};
             string[] styMinorRaitingsWords = new string[] { "", "тисяча", "мільйон", "мільярд" };
-            string[] styMinorRaitingsWords2 = new string[] { "", "тисячі", "мільйони", "мільярда" };
+            string[] styMinorRaitingsWords2 = new string[] { "", "тисячі", "мільйони", "мільярди" };
             // numbers // не превышает 999
             string[] NumbsTextM = new string[] { "", "один", "два", "три", "чотири", "п'ять", "шість", "сім", "вісім", "дев'ять" };
             string[] NumbsTextF = new string[] { "", "одна", "дві", "три", "чотири", "п'ять", "шість", "сім", "вісім", "дев'ять" };
@@ -552,7 +552,7 @@ namespace PrireVia
                     }
                     else if (iUnits > 0)
                     {
-                        if (mode == "m" || iRankIndex == 2)
+                        if (mode == "m" || iRankIndex >= 2)
                         {
                             S += NumbsTextM[iUnits] + " ";
                         }
@@ -572,7 +572,7 @@ namespace PrireVia
                 }
                 else if (iUnits > 0)
                 {
-                    if (mode == "m" || iRankIndex == 2)
+                    if (mode == "m" || iRankIndex >= 2)
                     {
                         S += NumbsTextM[iUnits] + " ";
                     }
