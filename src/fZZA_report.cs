@@ -643,7 +643,7 @@ namespace PrireVia
 
             // A new registration window opens only when checkFormExists returns false for the name
             // passed.
-            if (!fMain.checkFormExists("abAbout", this.MdiParent))
+            if (!fMain.checkFormExists("fRegistration", this.MdiParent))
             {
                 fRegistration child = new fRegistration();
                 child.MdiParent = this.MdiParent;
