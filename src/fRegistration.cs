@@ -187,7 +187,7 @@ namespace PrireVia
                         {
                             f.sr_edit = false;
                         }
-                        cMisc.SetControlsValues("select top 1 * from v_shareholder_registered where sh_id = " + sh_id, f);
+                        cMisc.SetControlsValues("select top 1 * from v_shareholder_registered where sh_id = " + sh_id + (f.sr_edit ? " and sr_id = " + f.sr_id : ""), f);
                         f.ShowDialog();
                     }
                 }
@@ -428,7 +428,7 @@ namespace PrireVia
             if (m_shsearchsettings.Sort_by_name)
                 sqltext += " order by sh_name";
 
-            cMisc.FillGridFast(sqltext, dgvShareholders, 0, sh_id, 17, colorCondition, m_bcolumnresize, GetRows());
+            cMisc.FillGridFast(sqltext, dgvShareholders, 0, sh_id, 18, colorCondition, m_bcolumnresize, GetRows());
             m_bcolumnresize = false;
 
             if (dgvShareholders.SelectedRows.Count > 0)
