@@ -838,7 +838,7 @@ namespace PrireVia
             this.sr_refuse_reason_list.Name = "sr_refuse_reason_list";
             this.sr_refuse_reason_list.Size = new System.Drawing.Size(437, 21);
             this.sr_refuse_reason_list.TabIndex = 7;
-            this.sr_refuse_reason_list.TextChanged += new System.EventHandler(this.sr_refuse_reason_list_TextChanged);
+            this.sr_refuse_reason_list.SelectedIndexChanged += new System.EventHandler(this.sr_refuse_reason_list_TextChanged);
             // 
             // gbRegistrationFormOptions
             // 
