@@ -79,8 +79,8 @@ namespace PrireVia
             }
             
             s_name_long.Text = cMisc.SelectFieldValue("v_shareholder_registered", "s_name_long", "where sh_id = " + sh_id);
-            sh_kl_share.Text = cMisc.SelectFieldValue("t_shareholder", "sh_kl_share", "where sh_account_number = " + acc_sql + " and r_id = " + r_id + " and s_id = " + s_id);
-            sh_vote_share.Text = cMisc.SelectFieldValue("v_shareholder", "sh_vote_share", "where sh_account_number = " + acc_sql + " and r_id = " + r_id + " and s_id = " + s_id);
+            sh_kl_share.Text = cMisc.SelectFieldValue("t_shareholder", "sum(sh_kl_share)", "where sh_account_number = " + acc_sql + " and r_id = " + r_id + " and s_id = " + s_id);
+            sh_vote_share.Text = cMisc.SelectFieldValue("v_shareholder", "sum(sh_vote_share)", "where sh_account_number = " + acc_sql + " and r_id = " + r_id + " and s_id = " + s_id);
 
             List<List<cSQL.myFieldValue>> mylfl = new List<List<cSQL.myFieldValue>>();
             mylfl = cSQL.SelectToList("select sh_id, sh_name from t_shareholder where sh_account_number = " + acc_sql + " and r_id=" + r_id + " and s_id = " + s_id);
@@ -249,7 +249,7 @@ namespace PrireVia
             int prnt_ballcount = 0;
             if (cbPrintBulletins.Checked && !sr_registration_refused.Checked)
             {
-                prnt_ballcount = fNotificationDocument.PrintShareholderBallot(fMain.zza_id, sh_id, sr_id, cMisc.ToDoubleSafe(sh_vote_share.Text));
+                prnt_ballcount = fNotificationDocument.PrintShareholderBallot(fMain.zza_id, cMisc.ToInt32Safe(cMisc.SelectFieldValue("t_shareholder_registered", "sh_id", "where sr_id = " + sr_id)), sr_id, cMisc.ToDoubleSafe(sh_vote_share.Text));
 
                 mylfl.Clear();
                 mylflw.Clear();
@@ -460,7 +460,7 @@ namespace PrireVia
             {
                 // The dialog receives this form's own list, not a copy.
                 fnd.cvc_sh_ids = sh_ids;
-                fnd.cvc_sh_id = sh_id;
+                fnd.cvc_sh_id = cbVotingSh.SelectedIndex >= 0 ? sh_ids[cbVotingSh.SelectedIndex] : sh_id;
                 fnd.d_type = "coowners_vote_consent";
                 fnd.ShowDialog();
             }
