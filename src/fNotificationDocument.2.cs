@@ -168,6 +168,14 @@ namespace PrireVia
                 List<List<cSQL.myFieldValue>> aList = new List<List<cSQL.myFieldValue>>();
                 aList = cSQL.SelectToList("select * from v_shareholder_registered where sr_id = " + my_sr_id);
                 string sr_kl_share = cSQL.GetFieldValue(aList[0], "sr_kl_share");
+                // Co-owners are registered together, one row each at the same time: the account's
+                // votes stand on the voter's row, and its shares are summed over the co-owners.
+                string coowners = "select sh_id from t_shareholder where r_id = " + cSQL.GetFieldValue(aList[0], "r_id") + " and s_id = " + cSQL.GetFieldValue(aList[0], "s_id") +
+                    " and sh_account_number = (select sh_account_number from t_shareholder where sh_id = " + sh_id + ")";
+                if (tt_name == "registration_form_coowners")
+                {
+                    sr_kl_share = cMisc.SelectFieldValue("t_shareholder_registered", "sum(sr_kl_share)", "where sh_id in (" + coowners + ") and sr_register_date = (select sr_register_date from t_shareholder_registered where sr_id = " + my_sr_id + ")");
+                }
                 // A registration with zero shares gets a ballot count of 0, whatever was counted
                 // above.
                 if (sr_kl_share == "0") //"для некорректности ввода"
@@ -230,8 +238,9 @@ namespace PrireVia
                 fieldsInternalDict["registrator_name"] = cMisc.SelectFieldValue("t_user", "u_pib", "where u_id = " + fAutorization.u_id);
                 if (tt_name == "registration_form_coowners")
                 {
-                    fieldsInternalDict["sh_name"] = string.Join("\\par ", cSQL.SelectToStringList("select sh_name from t_shareholder where r_id = " + cSQL.GetFieldValue(aList[0], "r_id") +
-                        " and s_id = " + cSQL.GetFieldValue(aList[0], "s_id") + " and sh_account_number = (select sh_account_number from t_shareholder where sh_id = " + sh_id + ") order by sh_id").Select(r => cMisc.PrepareForRtfOut(r[0])));
+                    fieldsInternalDict["sh_name"] = string.Join("\\par ", cSQL.SelectToStringList("select sh_name from t_shareholder where sh_id in (" + coowners + ") order by sh_id").Select(r => cMisc.PrepareForRtfOut(r[0])));
+                    fieldsInternalDict["sh_kl_share"] = Convert.ToDouble(cMisc.SelectFieldValue("t_shareholder", "sum(sh_kl_share)", "where sh_id in (" + coowners + ")")).ToString("#,#0", System.Globalization.CultureInfo.CurrentCulture);
+                    fieldsInternalDict["sh_vote_share"] = Convert.ToDouble(cMisc.SelectFieldValue("t_shareholder", "sum(sh_vote_share)", "where sh_id in (" + coowners + ")")).ToString("#,#0", System.Globalization.CultureInfo.CurrentCulture);
                 }
 
 
