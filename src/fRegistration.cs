@@ -164,6 +164,7 @@ namespace PrireVia
                         {
                             jo.sr_edit = true;
                             jo.sr_id = cMisc.ToInt32Safe(dgvShareholders.Rows[dgvShareholders.SelectedCells[0].RowIndex].Cells[1].Value);
+                            cMisc.SetControlsValues("select top 1 * from v_shareholder_registered where sr_id = " + jo.sr_id, jo);
                         }
                         else
                         {
