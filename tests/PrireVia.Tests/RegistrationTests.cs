@@ -239,6 +239,20 @@ namespace PrireVia.Tests
             QuorumCalcItem common = Quorum("0");
             Assert.Equal(new double[] { 0, 1, 300 }, new double[] { common.m_registered_shares, common.m_refused_sh, common.m_refused_shares });
             Assert.Equal(System.Drawing.Color.Red, Color(r, person));
+
+            Select(r, coowner1);
+            Register(r, "bRegister_Click", f =>
+            {
+                Get<ComboBox>(f, "cbVotingSh").SelectedIndex = 0;
+                Get<RadioButton>(f, "sr_registration_refused").Checked = true;
+                Get<ComboBox>(f, "sr_refuse_reason_list").SelectedIndex = 0;
+            });
+            bool refused = false;
+            ui.On("fShareholderRegisteredJO", f => { refused = Get<RadioButton>(f, "sr_registration_refused").Checked; f.Close(); });
+            Select(r, coowner2);
+            ui.Run(() => Ui.Call(r, "bCancelRegistration_Click"));
+            Assert.True(refused);
+            Assert.Equal(new[] { "1", "1" }, new[] { Registered(coowner1, "sr_registration_refused"), Registered(coowner2, "sr_registration_refused") });
         }
 
         [Fact]
