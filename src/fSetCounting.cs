@@ -263,7 +263,7 @@ namespace PrireVia
 		bool validate_adaq(int aq_id)
 		{
 			DecisionQuorumCalc.ADAQResults adaq_results = m_ad_results.m_adaqresults[aq_id];
-			if (adaq_results.GetVoted() > adaq_results.m_registered_shares)
+			if (adaq_results.GetVoted() + adaq_results.m_ib_shares > adaq_results.m_registered_shares)
 			{
 				MessageBox.Show(
 					"Сума голосів \"За\", \"Проти\", \"Утримався\" та неврахованих голосів перевищує кількість голосів акціонерів, зареєстрованих для участі у загальних зборах акціонерів",
@@ -549,6 +549,7 @@ namespace PrireVia
 					cSQL.AddToList(lstFldVals, "adr_create_datetime",
 						String.Format("{0:yyyyMMdd HH:mm:ss}", DateTime.Now));
 					cSQL.mModify("INSERT", "t_agenda_decision_results", lstFldVals, lstKeys);
+					adaq_results.m_adr_id = cMisc.ToInt32Safe(cMisc.SelectFieldValue("t_agenda_decision_results", "max(adr_id)", "where ad_id = " + m_ad_id + " and aq_id = " + aq_id));
 					bCreateReport.Enabled = true;
 				}
 				else

@@ -580,12 +580,12 @@ namespace PrireVia {
         }
 
         /// <summary>
-        /// Votes given to candidates plus not-counted votes, as returned by GetVoted, must not
+        /// Votes given to candidates (GetVoted) plus not-counted votes (m_ib_shares) must not
         /// exceed the votes held by registered participants. Returns false and shows a warning
         /// otherwise.
         /// </summary>
         private bool validate_sacr() {
-            if (m_sa_cum_results.GetVoted() > m_sa_cum_results.m_adresults.m_voting_shares) {
+            if (m_sa_cum_results.GetVoted() + m_sa_cum_results.m_ib_shares > m_sa_cum_results.m_adresults.m_voting_shares) {
                 MessageBox.Show(
                     "Сума голосів для кумулятивного голосування, відданих за кандидатів, та голосів для кумулятивного голосування в бюлетенях, які не враховано, перевищує кількість голосів для кумулятивного голосування, які належать особам, зареєстрованим для участі у загальних зборах",
                     Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
