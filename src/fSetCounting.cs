@@ -549,7 +549,7 @@ namespace PrireVia
 					cSQL.AddToList(lstFldVals, "adr_create_datetime",
 						String.Format("{0:yyyyMMdd HH:mm:ss}", DateTime.Now));
 					cSQL.mModify("INSERT", "t_agenda_decision_results", lstFldVals, lstKeys);
-					adaq_results.m_adr_id = cMisc.ToInt32Safe(cMisc.SelectFieldValue("t_agenda_decision_results", "max(adr_id)", "where ad_id = " + m_ad_id + " and aq_id = " + aq_id));
+					adaq_results.Initialize(aq_id, m_ad_id, m_qc);
 					bCreateReport.Enabled = true;
 				}
 				else
