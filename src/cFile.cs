@@ -178,10 +178,26 @@ namespace PrireVia
            
         }
 
+        /// <summary>
+        /// Opens a written file with the program the system gives its type. Where none can be
+        /// started (Mono hands no document to a desktop opener), the user is told where it is.
+        /// </summary>
+        public static void Open(string filePath)
+        {
+            try
+            {
+                Process.Start(filePath);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("Неможливо відкрити файл " + filePath + ".", System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
         public static void Show(int f_id)
         {
 
-            Process.Start(cFile.CreateById(f_id));
+            Open(cFile.CreateById(f_id));
 
         }
 
@@ -195,7 +211,7 @@ namespace PrireVia
             
             // Passing false lets StringToFile ask the user before falling back to a numbered file
             // name.
-            Process.Start(cFile.StringToFile(strBody,cMisc.filePath + file.f_name + "." + file.f_type, false));
+            Open(cFile.StringToFile(strBody,cMisc.filePath + file.f_name + "." + file.f_type, false));
             
         }
 

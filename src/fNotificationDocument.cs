@@ -234,7 +234,7 @@ namespace PrireVia
 			// example because no template was found.
 			if (ucfpFile.FilePath != "")
 			{
-				System.Diagnostics.Process.Start(ucfpFile.FilePath);
+				cFile.Open(ucfpFile.FilePath);
 			}
 		}
 
@@ -297,7 +297,7 @@ namespace PrireVia
 				}
 				else if (bopen)
 				{
-					System.Diagnostics.Process.Start(full_file_path);
+					cFile.Open(full_file_path);
 				}
 			}
 			return full_file_path;
@@ -319,7 +319,7 @@ namespace PrireVia
 			}
 			else if (bopen)
 			{
-				System.Diagnostics.Process.Start(full_file_path);
+				cFile.Open(full_file_path);
 			}
 			return full_file_path;
 		}

@@ -184,7 +184,7 @@ namespace PrireVia
             else if (cm_commission_type == 2) cm_commission_type_name = "temp_count";
             // The file name prefix follows the commission type, so each kind of commission writes
             // to its own file in the meeting's documents folder.
-            System.Diagnostics.Process.Start(cFile.StringToFile(file_contents, cMisc.zzaDocumentsFolder + cm_commission_type_name + "_commission_head_report.rtf", false));
+            cFile.Open(cFile.StringToFile(file_contents, cMisc.zzaDocumentsFolder + cm_commission_type_name + "_commission_head_report.rtf", false));
         }
         private void bCommissionHeadRegReport_Click(object sender, EventArgs e)
         {
@@ -208,7 +208,7 @@ namespace PrireVia
                 string file_name_path = fn.registration_commission_listWrite("1", "1. Члени реєстраційної комісії вирішили обрати Головою реєстраційної комісії " + head_name + ".");
                 if (file_name_path != "")
                 {
-                    System.Diagnostics.Process.Start(file_name_path);
+                    cFile.Open(file_name_path);
                 }
             }
         }
@@ -235,7 +235,7 @@ namespace PrireVia
                 string file_name_path = fn.count_commission_listWrite("1", "1. Члени лічильної комісії вирішили обрати Головою лічильної комісії " + head_name + ".");
                 if (file_name_path != "")
                 {
-                    System.Diagnostics.Process.Start(file_name_path);
+                    cFile.Open(file_name_path);
                 }
             }
         }
@@ -417,7 +417,7 @@ namespace PrireVia
                 string file_name_path = fn.temp_count_commission_listWrite("1", "1. Члени тимчасової лічильної комісії вирішили обрати Головою тимчасової лічильної комісії " + head_name + ".");
                 if (file_name_path != "")
                 {
-                    System.Diagnostics.Process.Start(file_name_path);
+                    cFile.Open(file_name_path);
                 }
             }
         }

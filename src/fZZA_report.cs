@@ -582,7 +582,7 @@ namespace PrireVia
                                 Application.ProductName,
                                 MessageBoxButtons.OK, MessageBoxIcon.Information);
             // The finished file is opened with the program Windows associates with .xml.
-            System.Diagnostics.Process.Start(out_xml_file);
+            cFile.Open(out_xml_file);
         }
 
         /// <summary>

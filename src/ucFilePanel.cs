@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -140,7 +139,7 @@ namespace clFilePanel
                 MessageBox.Show("Файл не вибрано", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            Process.Start(FilePath);
+            PrireVia.cFile.Open(FilePath);
         }
 
         private void bDelete_Click(object sender, EventArgs e)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -138,15 +137,13 @@ namespace PrireVia.Tests
 
         /// <summary>
         /// "Сформувати документ" in the document dialog, then the text of the file it wrote (RTF in
-        /// code page 1251). Opening the file afterwards needs a desktop's file association, which
-        /// Mono has not here, so that last step's error is let pass.
+        /// code page 1251).
         /// </summary>
         static string MakeDocument(Form fnd)
         {
             try
             {
-                try { Ui.Call(fnd, "bCreateText_file_Click"); }
-                catch (Win32Exception) { }
+                Ui.Call(fnd, "bCreateText_file_Click");
                 string path = Ui.Get<clFilePanel.ucFilePanel>(fnd, "ucfpFile").FilePath;
                 return File.ReadAllText(path, Encoding.GetEncoding(1251));
             }

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -37,17 +36,6 @@ namespace PrireVia.Tests
             rtf = Regex.Replace(rtf, @"\\'([0-9a-f]{2})", m => cp1251.GetString(new[] { Convert.ToByte(m.Groups[1].Value, 16) }));
             rtf = Regex.Replace(Regex.Replace(rtf, @"\\(par|row)\b ?", "\n"), @"\\cell\b ?", "|");
             return Regex.Replace(rtf, @"\\[a-z]+-?[0-9]* ?|[{}]", "");
-        }
-
-        /// <summary>
-        /// Runs a step that ends by opening the written document with Process.Start; Mono 6.8 never
-        /// hands a non-executable file to xdg-open and throws Win32Exception, after the document
-        /// is on disk.
-        /// </summary>
-        static void Opening(Action step)
-        {
-            try { step(); }
-            catch (Win32Exception) { }
         }
 
         /// <summary>
@@ -161,7 +149,7 @@ namespace PrireVia.Tests
         /// </summary>
         void Register(fRegistration r, string button, Action<Form> fill)
         {
-            Action<Form> save = f => { fill(f); Opening(() => Ui.Call(f, "bSave_Click")); if (f.Visible) f.Close(); };
+            Action<Form> save = f => { fill(f); Ui.Call(f, "bSave_Click"); if (f.Visible) f.Close(); };
             ui.On("fShareholderRegistered", save).On("fShareholderRegisteredJO", save);
             ui.Run(() => Ui.Call(r, button));
         }
@@ -288,7 +276,7 @@ namespace PrireVia.Tests
             Assert.Equal("Не зазначено акціонера, який голосуватиме на загальних зборах.\n", ui.AllMessages);
 
             string shares = null;
-            ui.On("fNotificationDocument", f => { Opening(() => Ui.Call(f, "bCreateText_file_Click")); f.Close(); });
+            ui.On("fNotificationDocument", f => { Ui.Call(f, "bCreateText_file_Click"); f.Close(); });
             Register(r, "bRegister_Click", f =>
             {
                 shares = Get<TextBox>(f, "sh_vote_share").Text;
@@ -344,7 +332,7 @@ namespace PrireVia.Tests
                 rows = grid.Rows.Cast<DataGridViewRow>().Select(x => x.Cells[2].Value + " " + x.Cells[4].Value).ToArray();
                 grid.ClearSelection();
                 grid.Rows[grid.RowCount - 1].Selected = true;
-                Opening(() => Ui.Call(f, "bShow_Click"));
+                Ui.Call(f, "bShow_Click");
                 f.Close();
             });
             Select(r, person);
@@ -372,14 +360,14 @@ namespace PrireVia.Tests
             Register(r, "bRegister_Click", f => { });
             Select(r, company);
             Register(r, "bRegister_Click", f => { Ui.Text(f, "sr_representative", "Гнатюк"); Ui.Text(f, "sr_kl_share", "250"); });
-            ui.On("fNotificationDocument", f => { Opening(() => Ui.Call(f, "bCreateText_file_Click")); f.Close(); });
+            ui.On("fNotificationDocument", f => { Ui.Call(f, "bCreateText_file_Click"); f.Close(); });
             ui.Run(() => Ui.Call(r, "bCreateReport_Click"));
             string report = Document("registration_report.rtf");
             Assert.Contains("зареєструвалися 2 (дві) особи, яким належить 550 (", report);
             Assert.Contains("що становить 55 % голосуючих акцій", report);
             Assert.Contains("мають кворум", report);
 
-            ui.On("fNotificationDocument", f => { Opening(() => Ui.Call(f, "bCreateText_file_Click")); f.Close(); });
+            ui.On("fNotificationDocument", f => { Ui.Call(f, "bCreateText_file_Click"); f.Close(); });
             ui.Run(() => Ui.Call(r, "bShareholderRegisteredList_Click"));
             string list = Document("shareholders_registered.rtf");
             Assert.Contains("1|Коваленко Олена Миколаївна|300|30|", list);
