@@ -692,7 +692,7 @@ namespace PrireVia
             }
 
 
-            if (!fMain.checkFormExists("abAbout", this.MdiParent))
+            if (!fMain.checkFormExists("fCounting", this.MdiParent))
             {
                 fCounting child = new fCounting();
                 child.MdiParent = this.MdiParent;
