@@ -582,7 +582,7 @@ namespace PrireVia
                                 Application.ProductName,
                                 MessageBoxButtons.OK, MessageBoxIcon.Information);
             // The finished file is opened with the program Windows associates with .xml.
-            System.Diagnostics.Process.Start(out_xml_file);
+            cFile.Open(out_xml_file);
         }
 
         /// <summary>
@@ -643,7 +643,7 @@ namespace PrireVia
 
             // A new registration window opens only when checkFormExists returns false for the name
             // passed.
-            if (!fMain.checkFormExists("abAbout", this.MdiParent))
+            if (!fMain.checkFormExists("fRegistration", this.MdiParent))
             {
                 fRegistration child = new fRegistration();
                 child.MdiParent = this.MdiParent;
@@ -692,7 +692,7 @@ namespace PrireVia
             }
 
 
-            if (!fMain.checkFormExists("abAbout", this.MdiParent))
+            if (!fMain.checkFormExists("fCounting", this.MdiParent))
             {
                 fCounting child = new fCounting();
                 child.MdiParent = this.MdiParent;
