@@ -37,7 +37,7 @@ namespace PrireVia
             {
                 Directory.CreateDirectory(cMisc.filePath);
             }
-            xml_path = cMisc.filePath + filename.Substring(filename.LastIndexOf("\\") + 1);
+            xml_path = cMisc.filePath + Path.GetFileName(filename);
             File.Copy(filename, xml_path, overwrite: true);
             myXML.xmlDoc.XmlResolver = null;
             myXML.xmlDoc.Load(xml_path);

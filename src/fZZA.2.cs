@@ -261,6 +261,8 @@ namespace PrireVia
             this.groupBox11 = new System.Windows.Forms.GroupBox();
             this.bStartCount = new System.Windows.Forms.Button();
             this.bStartRegistration = new System.Windows.Forms.Button();
+            this.bExportToXml = new System.Windows.Forms.Button();
+            this.bImportFromXml = new System.Windows.Forms.Button();
             this.bSave = new System.Windows.Forms.Button();
             this.bCancel = new System.Windows.Forms.Button();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
@@ -2831,6 +2833,8 @@ namespace PrireVia
             | System.Windows.Forms.AnchorStyles.Right)));
             this.groupBox11.Controls.Add(this.bStartCount);
             this.groupBox11.Controls.Add(this.bStartRegistration);
+            this.groupBox11.Controls.Add(this.bExportToXml);
+            this.groupBox11.Controls.Add(this.bImportFromXml);
             this.groupBox11.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(53)))), ((int)(((byte)(118)))));
             this.groupBox11.Location = new System.Drawing.Point(3, 3);
             this.groupBox11.Name = "groupBox11";
@@ -2860,6 +2864,28 @@ namespace PrireVia
             this.bStartRegistration.Text = "Реєстрація акціонерів";
             this.bStartRegistration.UseVisualStyleBackColor = true;
             this.bStartRegistration.Click += new System.EventHandler(this.bStartRegistration_Click);
+            // 
+            // bExportToXml
+            // 
+            this.bExportToXml.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.bExportToXml.Location = new System.Drawing.Point(468, 19);
+            this.bExportToXml.Name = "bExportToXml";
+            this.bExportToXml.Size = new System.Drawing.Size(200, 23);
+            this.bExportToXml.TabIndex = 2;
+            this.bExportToXml.Text = "Експорт в xml-файл";
+            this.bExportToXml.UseVisualStyleBackColor = true;
+            this.bExportToXml.Click += new System.EventHandler(this.bExportToXml_Click);
+            // 
+            // bImportFromXml
+            // 
+            this.bImportFromXml.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.bImportFromXml.Location = new System.Drawing.Point(674, 19);
+            this.bImportFromXml.Name = "bImportFromXml";
+            this.bImportFromXml.Size = new System.Drawing.Size(200, 23);
+            this.bImportFromXml.TabIndex = 3;
+            this.bImportFromXml.Text = "Імпорт з xml-файлу";
+            this.bImportFromXml.UseVisualStyleBackColor = true;
+            this.bImportFromXml.Click += new System.EventHandler(this.bImportFromXml_Click);
             // 
             // bSave
             // 

@@ -122,6 +122,8 @@ namespace PrireVia
         private Button bStartRegistration;
         private GroupBox groupBox12;
         private Button bStartCount;
+        private Button bExportToXml;
+        private Button bImportFromXml;
         private DataGridViewTextBoxColumn pe_id;
         private DataGridViewTextBoxColumn p_name;
         private DataGridViewTextBoxColumn pe_term;
