@@ -65,7 +65,7 @@ namespace PrireVia
             this.tt_name.Name = "tt_name";
             this.tt_name.Size = new System.Drawing.Size(484, 21);
             this.tt_name.TabIndex = 1;
-            this.tt_name.TextChanged += new System.EventHandler(this.tt_name_TextChanged);
+            this.tt_name.SelectedIndexChanged += new System.EventHandler(this.tt_name_TextChanged);
             // 
             // groupBox1
             // 
