@@ -590,8 +590,9 @@ namespace PrireVia
 				int first_r_id = cMisc.ToInt32Safe(cMisc.SelectFieldValue("t_reestr", "min(r_id) as r_id", "where zza_id = " + fMain.zza_id));
 				string mailing_reestr_date = cMisc.SelectFieldValue("t_reestr", "r_date", "where r_id = " + first_r_id);
         str_text = str_text.Replace("[zza_mailing_reestr_date]", mailing_reestr_date != "" ? mailing_reestr_date.Substring(0, 10) : "___");
-				// The notice is opened after saving and never printed here.
-				return process_report(str_text, cMisc.zzaDocumentsFolder + @"notification.rtf", 0, true, false);
+				// The notice is opened by the caller after saving, as the other documents are, and
+				// never printed here.
+				return process_report(str_text, cMisc.zzaDocumentsFolder + @"notification.rtf", 0, false, false);
 			}
 		}
 
