@@ -81,7 +81,7 @@ namespace PrireVia
 			this.o_name.Name = "o_name";
 			this.o_name.Size = new System.Drawing.Size(416, 21);
 			this.o_name.TabIndex = 6;
-			this.o_name.TextChanged += new System.EventHandler(this.ps_organ_TextChanged);
+			this.o_name.SelectedIndexChanged += new System.EventHandler(this.ps_organ_TextChanged);
 			// 
 			// bQuorumAdd
 			// 
@@ -126,7 +126,7 @@ namespace PrireVia
 			this.q_name_long.Name = "q_name_long";
 			this.q_name_long.Size = new System.Drawing.Size(437, 21);
 			this.q_name_long.TabIndex = 1;
-			this.q_name_long.TextChanged += new System.EventHandler(this.q_name_long_TextChanged);
+			this.q_name_long.SelectedIndexChanged += new System.EventHandler(this.q_name_long_TextChanged);
 			// 
 			// label2
 			// 

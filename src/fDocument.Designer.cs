@@ -59,7 +59,7 @@ namespace PrireVia
             this.dt_caption.Name = "dt_caption";
             this.dt_caption.Size = new System.Drawing.Size(394, 21);
             this.dt_caption.TabIndex = 1;
-            this.dt_caption.TextChanged += new System.EventHandler(this.dt_caption_TextChanged);
+            this.dt_caption.SelectedIndexChanged += new System.EventHandler(this.dt_caption_TextChanged);
             // 
             // ucfpFile
             // 

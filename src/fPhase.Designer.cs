@@ -153,7 +153,7 @@ namespace PrireVia
             this.u_pib.Name = "u_pib";
             this.u_pib.Size = new System.Drawing.Size(382, 21);
             this.u_pib.TabIndex = 3;
-            this.u_pib.TextChanged += new System.EventHandler(this.p_num_ValueChanged);
+            this.u_pib.SelectedIndexChanged += new System.EventHandler(this.p_num_ValueChanged);
             // 
             // pe_term
             // 

@@ -346,7 +346,7 @@ namespace PrireVia
             this.ap_caption.Name = "ap_caption";
             this.ap_caption.Size = new System.Drawing.Size(274, 21);
             this.ap_caption.TabIndex = 5;
-            this.ap_caption.TextChanged += new System.EventHandler(this.a_num_ValueChanged);
+            this.ap_caption.SelectedIndexChanged += new System.EventHandler(this.a_num_ValueChanged);
             // 
             // label15
             // 

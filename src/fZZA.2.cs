@@ -678,7 +678,7 @@ namespace PrireVia
             this.zza_initiator.Name = "zza_initiator";
             this.zza_initiator.Size = new System.Drawing.Size(156, 21);
             this.zza_initiator.TabIndex = 3;
-            this.zza_initiator.TextChanged += new System.EventHandler(this.zza_decision_date_ValueChanged);
+            this.zza_initiator.SelectedIndexChanged += new System.EventHandler(this.zza_decision_date_ValueChanged);
             // 
             // zza_reason
             // 
@@ -790,7 +790,7 @@ namespace PrireVia
             this.zza_secretary_assign.Name = "zza_secretary_assign";
             this.zza_secretary_assign.Size = new System.Drawing.Size(235, 21);
             this.zza_secretary_assign.TabIndex = 7;
-            this.zza_secretary_assign.TextChanged += new System.EventHandler(this.zza_secretary_assign_TextChanged);
+            this.zza_secretary_assign.SelectedIndexChanged += new System.EventHandler(this.zza_secretary_assign_TextChanged);
             // 
             // zza_head_assign
             // 
@@ -804,7 +804,7 @@ namespace PrireVia
             this.zza_head_assign.Name = "zza_head_assign";
             this.zza_head_assign.Size = new System.Drawing.Size(235, 21);
             this.zza_head_assign.TabIndex = 2;
-            this.zza_head_assign.TextChanged += new System.EventHandler(this.zza_head_assign_TextChanged);
+            this.zza_head_assign.SelectedIndexChanged += new System.EventHandler(this.zza_head_assign_TextChanged);
             // 
             // zza_secretary
             // 
@@ -967,7 +967,7 @@ namespace PrireVia
             this.zza_type2.Name = "zza_type2";
             this.zza_type2.Size = new System.Drawing.Size(177, 21);
             this.zza_type2.TabIndex = 18;
-            this.zza_type2.TextChanged += new System.EventHandler(this.zza_decision_date_ValueChanged);
+            this.zza_type2.SelectedIndexChanged += new System.EventHandler(this.zza_decision_date_ValueChanged);
             // 
             // zza_time
             // 
@@ -1031,7 +1031,7 @@ namespace PrireVia
             this.zza_type1.Name = "zza_type1";
             this.zza_type1.Size = new System.Drawing.Size(177, 21);
             this.zza_type1.TabIndex = 17;
-            this.zza_type1.TextChanged += new System.EventHandler(this.zza_type1_TextChanged);
+            this.zza_type1.SelectedIndexChanged += new System.EventHandler(this.zza_type1_TextChanged);
             // 
             // label8
             // 

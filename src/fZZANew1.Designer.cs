@@ -226,7 +226,7 @@ namespace PrireVia
             this.zza_type1.Name = "zza_type1";
             this.zza_type1.Size = new System.Drawing.Size(177, 21);
             this.zza_type1.TabIndex = 15;
-            this.zza_type1.TextChanged += new System.EventHandler(this.zza_type1_TextChanged);
+            this.zza_type1.SelectedIndexChanged += new System.EventHandler(this.zza_type1_TextChanged);
             // 
             // zza_type2
             // 

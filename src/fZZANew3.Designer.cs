@@ -224,7 +224,7 @@ namespace PrireVia
             this.zza_head_assign.Name = "zza_head_assign";
             this.zza_head_assign.Size = new System.Drawing.Size(200, 21);
             this.zza_head_assign.TabIndex = 2;
-            this.zza_head_assign.TextChanged += new System.EventHandler(this.zza_head_assign_TextChanged);
+            this.zza_head_assign.SelectedIndexChanged += new System.EventHandler(this.zza_head_assign_TextChanged);
             // 
             // zza_head_comment
             // 
@@ -273,7 +273,7 @@ namespace PrireVia
             this.zza_secretary_assign.Name = "zza_secretary_assign";
             this.zza_secretary_assign.Size = new System.Drawing.Size(200, 21);
             this.zza_secretary_assign.TabIndex = 7;
-            this.zza_secretary_assign.TextChanged += new System.EventHandler(this.zza_secretary_assign_TextChanged);
+            this.zza_secretary_assign.SelectedIndexChanged += new System.EventHandler(this.zza_secretary_assign_TextChanged);
             // 
             // zza_secretary_comment
             // 
