@@ -40,10 +40,11 @@ namespace PrireVia
             }
 
             cFile file = new cFile();
-            // The name is the text between the last directory separator and the last dot, e.g.
+            // The name is the text between the last \ or / and the last dot, e.g.
             // "C:\docs\a.b.docx" gives "a.b" and type "docx"; with no dot, LastIndexOf returns -1
             // and Substring throws.
-            file.f_name = filePath.Substring(filePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1, filePath.LastIndexOf(".") - filePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar)-1);
+            int separator = filePath.LastIndexOfAny(new char[] { '\\', '/' });
+            file.f_name = filePath.Substring(separator + 1, filePath.LastIndexOf(".") - separator - 1);
             file.f_type = filePath.Substring(filePath.LastIndexOf(".")+1);
             System.IO.FileStream fs;
             try
