@@ -40,9 +40,11 @@ namespace PrireVia
             }
 
             cFile file = new cFile();
-            // The name is the text between the last path separator and the last dot, e.g.
-            // "C:\docs\a.b.docx" gives "a.b" and type "docx".
-            file.f_name = System.IO.Path.GetFileNameWithoutExtension(filePath);
+            // The name is the text between the last \ or / and the last dot, e.g.
+            // "C:\docs\a.b.docx" gives "a.b" and type "docx"; with no dot, LastIndexOf returns -1
+            // and Substring throws.
+            int separator = filePath.LastIndexOfAny(new char[] { '\\', '/' });
+            file.f_name = filePath.Substring(separator + 1, filePath.LastIndexOf(".") - separator - 1);
             file.f_type = filePath.Substring(filePath.LastIndexOf(".")+1);
             System.IO.FileStream fs;
             try
