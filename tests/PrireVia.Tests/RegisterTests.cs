@@ -200,7 +200,8 @@ namespace PrireVia.Tests
             // csv: brackets and the register's quoting taken off, "Ю" a company, co-owners as they are.
             Assert.Equal("паспорт СН 1|01001, м. Київ|0|3", Holder("Шевченко Тарас", "sh_identification", "sh_address", "sh_type", "sh_from_dbf"));
             Assert.Equal("1|400|350", Holder("ТОВ \"Колос\"", "sh_type", "sh_kl_share", "sh_vote_share"));
-            string stored = "where r_id = (select max(r_id) from t_reestr where zza_id = " + fMain.zza_id + ") and sst_redeemed = 1";
+            string register = "where r_id = (select max(r_id) from t_reestr where zza_id = " + fMain.zza_id + ")";
+            string stored = register + " and sst_redeemed = 1";
             Assert.Equal("Акції, які знаходяться на рахунку товариства в Центральному депозитарії|50", Value("t_shares_stored", "sst_name", stored) + "|" + Value("t_shares_stored", "sst_kl_share", stored));
 
             // xml: non-voting shares off the votes, the legal address, the document, co-owners' holding on the first.
@@ -208,7 +209,7 @@ namespace PrireVia.Tests
                 Holder("Бондаренко Марія", "sh_kl_share", "sh_vote_share", "sh_address", "sh_identification"));
             Assert.Equal("60|0", Holder("Мельник Андрій", "sh_vote_share") + "|" + Holder("Мельник Ірина", "sh_vote_share"));
             Assert.Equal("1|12345678-2331|49000, м. Дніпро", Holder("ПІФ", "sh_type", "sh_identification", "sh_address"));
-            Assert.Equal("НДУ (НДУ - уповноважений на зберігання)", Value("t_shares_stored", "sst_name", stored.Replace("= 1", "= 0") + " and sst_from_dbf = 2"));
+            Assert.Equal("НДУ (НДУ - уповноважений на зберігання)", Value("t_shares_stored", "sst_name", register + " and sst_redeemed = 0 and sst_from_dbf = 2"));
 
             ui.Messages.Clear();
             Import(Xml("99999999", preferred, Day.AddDays(1)));
