@@ -40,10 +40,10 @@ namespace PrireVia
             }
 
             cFile file = new cFile();
-            // The name is the text between the last backslash and the last dot, e.g.
+            // The name is the text between the last backslash or slash and the last dot, e.g.
             // "C:\docs\a.b.docx" gives "a.b" and type "docx"; with no dot, LastIndexOf returns -1
             // and Substring throws.
-            file.f_name = filePath.Substring(filePath.LastIndexOf(@"\") + 1, filePath.LastIndexOf(".") - filePath.LastIndexOf(@"\")-1);
+            file.f_name = filePath.Substring(filePath.LastIndexOfAny(new char[] { '\\', '/' }) + 1, filePath.LastIndexOf(".") - filePath.LastIndexOfAny(new char[] { '\\', '/' })-1);
             file.f_type = filePath.Substring(filePath.LastIndexOf(".")+1);
             System.IO.FileStream fs;
             try
