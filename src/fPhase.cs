@@ -138,6 +138,8 @@ namespace PrireVia
                 m.ShowInTaskbar = false;
                 m.ShowDialog();
             }
+            // Rebuilt so that a user added in the dialog can be chosen as the executor.
+            cMisc.BuildCBList("t_user where u_is_active = 1 and u_id <> 1", u_pib);
         }
 
         private void bCancel_Click_1(object sender, EventArgs e)
