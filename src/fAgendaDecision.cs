@@ -69,7 +69,7 @@ namespace PrireVia
             #region BASE VALIDATION
             string error_str = "";
             //-------- t_agenda_decision -------
-            if (sa_text_num.Text == "") error_str += "Не вказане Формулювання проекту рішення" + '\n';
+            if (ad_text.Text == "") error_str += "Не вказане Формулювання проекту рішення" + '\n';
             
             //----------------------------------
             if (error_str != "")
