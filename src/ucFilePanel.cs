@@ -42,7 +42,7 @@ namespace clFilePanel
             foreach (Button b in new Button[] { bLoad, bShow, bDelete })
             {
                 b.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-                b.Height = 21;
+                b.Height = 22;
             }
             bLoad.Width = 25;
             bShow.Width = 85;
