@@ -37,6 +37,16 @@ namespace PrireVia.Tests
             catch (Win32Exception) { }
         }
 
+        /// <summary>
+        /// Saves a dialog as its button does; a save that the dialog refuses leaves it open, so
+        /// it is closed here for the test to go on and fail rather than wait.
+        /// </summary>
+        static void Save(Form dialog)
+        {
+            Ui.Call(dialog, "bSave_Click");
+            dialog.Close();
+        }
+
         [Fact]
         public void Wizard_refuses_a_meeting_without_a_town_then_creates_it_with_its_stages_and_a_stage_for_a_user_added_on_the_way()
         {
@@ -63,7 +73,7 @@ namespace PrireVia.Tests
                 Ui.Call(p, "bAddUser_Click");
                 Ui.Get<ComboBox>(p, "u_pib").Text = "Виконавець Етапу";
                 Ui.Text(p, "p_name", "Зустріч з аудитором");
-                Ui.Call(p, "bSave_Click");
+                Save(p);
             })
             .On("fUser", u =>
             {
@@ -71,7 +81,7 @@ namespace PrireVia.Tests
                 Ui.Text(u, "u_pib", "Виконавець Етапу");
                 Ui.Text(u, "tbPassword", "secret");
                 Ui.Text(u, "tbPasswordConfirm", "secret");
-                Ui.Call(u, "bSave_Click");
+                Save(u);
             });
             ui.Run(() => Ui.Call(page4, "bAdd_Click"));
             Ui.Call(page4, "bNext_Click");
@@ -196,21 +206,21 @@ namespace PrireVia.Tests
                 clFilePanel.ucFilePanel file = Ui.Get<clFilePanel.ucFilePanel>(f, "ucfpFile");
                 file.FilePath = report;
                 file.Changed = true;
-                Ui.Call(f, "bSave_Click");
+                Save(f);
             })
             .On("fAgendaQuorum", q =>
             {
                 Ui.Call(q, "bQuorumAdd_Click");
                 Ui.Get<ComboBox>(q, "q_name_long").Text = "Більш як 66% голосів від загальної кількості голосів акціонерів";
                 Ui.Get<CheckedListBox>(q, "s_name_long").SetItemChecked(1, true);
-                Ui.Call(q, "bSave_Click");
+                Save(q);
             })
             .On("fQuorum", r =>
             {
                 Ui.Call(r, "bSave_Click");
                 Ui.Get<NumericUpDown>(r, "q_percent").Value = 66;
                 Ui.Get<ComboBox>(r, "q_percent_from").SelectedIndex = 1;
-                Ui.Call(r, "bSave_Click");
+                Save(r);
             });
             ui.Run(() => Ui.Call(card, "bEditAgenda_Click"));
             card.Close();
@@ -245,7 +255,7 @@ namespace PrireVia.Tests
                 bodyPicker = Ui.Get<ComboBox>(q, "o_name").Visible;
                 Ui.Call(q, "bSave_Click");
                 Ui.Call(q, "bOrganAdd_Click");
-                Ui.Call(q, "bSave_Click");
+                Save(q);
             })
             .On("fOrganList", l => { Ui.Call(l, "bAdd_Click"); l.Close(); })
             .On("fOrgan", o =>
@@ -253,7 +263,7 @@ namespace PrireVia.Tests
                 Ui.Call(o, "bSave_Click");
                 Ui.Text(o, "o_name", "Наглядова рада");
                 Ui.Get<NumericUpDown>(o, "o_ps_count").Value = 3;
-                Ui.Call(o, "bSave_Click");
+                Save(o);
             })
             .On("fAgendaDecision", d => { Ui.Text(d, "ad_text", "Коваленко"); Ui.Call(d, "bSave_Click"); Ui.Call(d, "bEditCandidateInfo_Click"); d.Close(); })
             .On("fCandidateInfo", c =>
@@ -262,7 +272,7 @@ namespace PrireVia.Tests
                 Ui.Call(c, "bSave_Click");
                 Ui.Text(c, "ci_name", "Коваленко Андрій Петрович");
                 Ui.Text(c, "ci_birth_year", "1975");
-                Ui.Call(c, "bSave_Click");
+                Save(c);
             });
             ui.Run(() => Ui.Call(card, "bEditAgenda_Click"));
             card.Close();
@@ -284,7 +294,7 @@ namespace PrireVia.Tests
                 if (refuseFirst) Ui.Call(m, "bSave_Click");
                 Ui.Text(m, "cm_pib", name);
                 Ui.Get<CheckBox>(m, "cm_is_head").Checked = true;
-                Ui.Call(m, "bSave_Click");
+                Save(m);
             });
             ui.Run(() => Ui.Call(card, button));
         }
@@ -331,7 +341,7 @@ namespace PrireVia.Tests
             MeetingSetup.NewAgendaItem(ui, "Затвердження річного звіту");
             int second = MeetingSetup.NewAgendaItem(ui, "Обрання членів наглядової ради");
             Form card = MeetingSetup.Card("tpRegCommission");
-            ui.On("fCountCommissionSubAgenda", f => { Ui.Get<CheckedListBox>(f, "lbSubAgenda").SetItemChecked(1, true); Ui.Call(f, "bSave_Click"); });
+            ui.On("fCountCommissionSubAgenda", f => { Ui.Get<CheckedListBox>(f, "lbSubAgenda").SetItemChecked(1, true); Save(f); });
             ui.Run(() => Ui.Call(card, "bTempCountCommissionSubAgenda_Click"));
             bool[] counting = null;
             ui.On("fCountCommissionSubAgenda", f =>
@@ -362,7 +372,7 @@ namespace PrireVia.Tests
             AddMember(ui, card, "bAddCommissionMemberCount_Click", "Коваль Петро Андрійович", false);
             ui.Run(() => Writing(() => Ui.Call(card, "bCommissionHeadRegReport_Click")));
             ui.Run(() => Writing(() => Ui.Call(card, "bCommissionHeadCountReport_Click")));
-            ui.On("fNotificationDocument", f => { Writing(() => Ui.Call(f, "bCreateText_file_Click")); Ui.Call(f, "bSave_Click"); });
+            ui.On("fNotificationDocument", f => { Writing(() => Ui.Call(f, "bCreateText_file_Click")); Save(f); });
             ui.Run(() => Ui.Call(card, "smiMinutesReg_Click"));
             card.Close();
 
@@ -387,7 +397,7 @@ namespace PrireVia.Tests
                 file.FilePath = notice;
                 file.Changed = true;
                 Ui.Get<ComboBox>(d, "dt_caption").SelectedIndex = 1;
-                Ui.Call(d, "bSave_Click");
+                Save(d);
             });
             ui.Run(() => Ui.Call(card, "bAddDocument_Click"));
             Assert.Equal("Не вказаний файл документа\n", ui.AllMessages);
