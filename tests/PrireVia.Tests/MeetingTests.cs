@@ -28,8 +28,8 @@ namespace PrireVia.Tests
         }
 
         /// <summary>
-        /// Runs a handler that writes a document and then opens it with the shell; Mono's shell
-        /// has no viewer for it here and throws after the document is written.
+        /// Runs a handler that writes a document and then opens it with the shell (an opener that
+        /// fails after the document is written is let pass).
         /// </summary>
         static void Writing(Action handler)
         {
