@@ -30,8 +30,6 @@ namespace PrireVia
             this.u_email = new System.Windows.Forms.TextBox();
             this.lPasswordHint = new System.Windows.Forms.Label();
             this.u_is_active = new System.Windows.Forms.CheckBox();
-            this.label7 = new System.Windows.Forms.Label();
-            this.clbRoles = new System.Windows.Forms.CheckedListBox();
             this.bSave = new System.Windows.Forms.Button();
             this.bCancel = new System.Windows.Forms.Button();
             this.groupBox1.SuspendLayout();
@@ -53,11 +51,9 @@ namespace PrireVia
             this.groupBox1.Controls.Add(this.u_email);
             this.groupBox1.Controls.Add(this.lPasswordHint);
             this.groupBox1.Controls.Add(this.u_is_active);
-            this.groupBox1.Controls.Add(this.label7);
-            this.groupBox1.Controls.Add(this.clbRoles);
             this.groupBox1.Location = new System.Drawing.Point(7, 3);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(446, 271);
+            this.groupBox1.Size = new System.Drawing.Size(446, 195);
             this.groupBox1.TabIndex = 0;
             this.groupBox1.TabStop = false;
             // 
@@ -188,29 +184,10 @@ namespace PrireVia
             this.u_is_active.UseVisualStyleBackColor = true;
             this.u_is_active.CheckedChanged += new System.EventHandler(this.u_login_TextChanged);
             // 
-            // label7
-            // 
-            this.label7.AutoSize = true;
-            this.label7.Location = new System.Drawing.Point(6, 199);
-            this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(36, 13);
-            this.label7.TabIndex = 31;
-            this.label7.Text = "Ролі";
-            // 
-            // clbRoles
-            // 
-            this.clbRoles.CheckOnClick = true;
-            this.clbRoles.FormattingEnabled = true;
-            this.clbRoles.Location = new System.Drawing.Point(136, 197);
-            this.clbRoles.Name = "clbRoles";
-            this.clbRoles.Size = new System.Drawing.Size(300, 64);
-            this.clbRoles.TabIndex = 7;
-            this.clbRoles.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.clbRoles_ItemCheck);
-            // 
             // bSave
             // 
             this.bSave.Enabled = false;
-            this.bSave.Location = new System.Drawing.Point(294, 280);
+            this.bSave.Location = new System.Drawing.Point(294, 204);
             this.bSave.Name = "bSave";
             this.bSave.Size = new System.Drawing.Size(78, 23);
             this.bSave.TabIndex = 1;
@@ -221,7 +198,7 @@ namespace PrireVia
             // bCancel
             // 
             this.bCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.bCancel.Location = new System.Drawing.Point(378, 280);
+            this.bCancel.Location = new System.Drawing.Point(378, 204);
             this.bCancel.Name = "bCancel";
             this.bCancel.Size = new System.Drawing.Size(75, 23);
             this.bCancel.TabIndex = 2;
@@ -236,7 +213,7 @@ namespace PrireVia
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(249)))), ((int)(((byte)(244)))), ((int)(((byte)(255)))));
             this.CancelButton = this.bCancel;
-            this.ClientSize = new System.Drawing.Size(460, 310);
+            this.ClientSize = new System.Drawing.Size(460, 234);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.bSave);
             this.Controls.Add(this.bCancel);
@@ -268,8 +245,6 @@ namespace PrireVia
         private System.Windows.Forms.TextBox u_email;
         private System.Windows.Forms.Label lPasswordHint;
         private System.Windows.Forms.CheckBox u_is_active;
-        private System.Windows.Forms.Label label7;
-        private System.Windows.Forms.CheckedListBox clbRoles;
         private System.Windows.Forms.Button bSave;
         private System.Windows.Forms.Button bCancel;
     }

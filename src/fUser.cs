@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace PrireVia
 {
     /// <summary>
-    /// Adds or edits a row of t_user and the user's roles in t_user_role. Called without
+    /// Adds or edits a row of t_user. Called without
     /// arguments to add (fMain, fPhase); fUserList sets u_edit, u_id and fills the controls with
     /// SetControlsValues from t_user before showing it to edit.
     /// </summary>
@@ -24,18 +24,6 @@ namespace PrireVia
             InitializeComponent();
         }
 
-        /// <summary>
-        /// An item of the role list: t_rb_role.role_id shown by its role_name.
-        /// </summary>
-        private class RoleItem
-        {
-            public string role_id;
-            public string role_name;
-            public override string ToString()
-            {
-                return role_name;
-            }
-        }
 
         /// <summary>
         /// Runs a one-value query that takes the login as the parameter @login; null when the
@@ -59,19 +47,6 @@ namespace PrireVia
 
         private void fUser_Shown(object sender, EventArgs e)
         {
-            // u_id is set by the caller after the constructor, so the roles are listed here. The
-            // 'default' role is always granted by cMisc.RoleAccess and is not offered.
-            List<string> userRoles = new List<string>();
-            foreach (List<cSQL.myFieldValue> row in cSQL.SelectToList("select role_id from t_user_role where u_id = " + u_id))
-                userRoles.Add(cSQL.GetFieldValue(row, "role_id"));
-            clbRoles.Items.Clear();
-            foreach (List<cSQL.myFieldValue> row in cSQL.SelectToList("select role_id, role_name from t_rb_role where role_name <> 'default' order by role_id"))
-            {
-                RoleItem item = new RoleItem();
-                item.role_id = cSQL.GetFieldValue(row, "role_id");
-                item.role_name = cSQL.GetFieldValue(row, "role_name");
-                clbRoles.Items.Add(item, userRoles.Contains(item.role_id));
-            }
             lPasswordHint.Visible = u_edit;
             // Change events fired while the form is being filled also enable Save. Disabling it
             // here leaves it enabled only after a user edit.
@@ -79,11 +54,6 @@ namespace PrireVia
         }
 
         private void u_login_TextChanged(object sender, EventArgs e)
-        {
-            bSave.Enabled = true;
-        }
-
-        private void clbRoles_ItemCheck(object sender, ItemCheckEventArgs e)
         {
             bSave.Enabled = true;
         }
@@ -143,23 +113,6 @@ namespace PrireVia
             {
                 cSQL.AddToList(lpk, "u_id", u_id.ToString());
                 cSQL.mModify("UPDATE", "t_user", lfv, lpk);
-            }
-
-            // The user's roles are rewritten from the checked items.
-            lfv = new List<cSQL.myFieldValue>();
-            lpk = new List<cSQL.myFieldValue>();
-            cSQL.AddToList(lpk, "u_id", u_id.ToString());
-            cSQL.mModify("DELETE", "t_user_role", lfv, lpk);
-            for (int i = 0; i < clbRoles.Items.Count; i++)
-            {
-                if (!clbRoles.GetItemChecked(i))
-                    continue;
-                string role_id = ((RoleItem)clbRoles.Items[i]).role_id;
-                lfv = new List<cSQL.myFieldValue>();
-                lpk = new List<cSQL.myFieldValue>();
-                cSQL.AddToList(lfv, "u_id", u_id.ToString());
-                cSQL.AddToList(lfv, "role_id", role_id);
-                cSQL.mModify("INSERT", "t_user_role", lfv, lpk);
             }
 
             bSave.Enabled = false;
