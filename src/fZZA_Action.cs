@@ -68,6 +68,7 @@ namespace PrireVia
                         keylist.Clear();
                         cSQL.AddToList(keylist, "r_id", r_id);
                         cSQL.mModify("DELETE", "t_reestr", mlist, keylist);
+                        cMisc.BuildCBList("v_reestr where zza_id = " + fMain.zza_id + " order by r_date_norm desc", cbR_date);
                     }
                 }
 

@@ -1,7 +1,6 @@
 // TSql.cs: the T-SQL to PostgreSQL translation of the SQL Server stand-in (stands in for
-// SQL Server's own parser). It handles exactly the constructs that PrireVia's code sends
-// (/work/shared/db.md section 7) and the plain T-SQL of a schema script (CREATE TABLE / VIEW,
-// INSERT), by rewriting tokens:
+// SQL Server's own parser). It handles exactly the constructs that PrireVia's code sends and
+// the plain T-SQL of a schema script (CREATE TABLE / VIEW, INSERT), by rewriting tokens:
 //   TOP n / TOP (n) -> LIMIT n;  [name] and "name" -> "name" in lower case;  dbo. dropped;
 //   N'..' -> '..';  LIKE -> ILIKE (SQL Server's default collation is case-insensitive);
 //   CAST(x AS t) / CONVERT(t, x [, 104|108|...]) with T-SQL type names; LEFT/RIGHT/PATINDEX

@@ -275,6 +275,16 @@ namespace PrireVia.Tests
             Assert.True(unlock.Checked);
             ui.Run(() => Ui.Call(card, "bDeleteShareholder_Click"));
             Assert.Equal("", Holder("Ткаченко Богдан", "sh_id"));
+
+            // Deleting the only holder of a register added by hand deletes the register, and its date leaves the list.
+            ui.On("fReestrAdd", f => { Get<DateTimePicker>(f, "r_date").Value = Day.AddDays(1); Ui.Call(f, "bSave_Click"); });
+            ui.Run(() => Ui.Call(card, "bAddReestr_Click"));
+            ui.On("fShareholder", f => { Ui.Text(f, "sh_name", "Ткаченко Богдан"); Ui.Text(f, "sh_kl_share", "5"); Ui.Text(f, "sh_vote_share", "5"); Ui.Call(f, "bSave_Click"); });
+            ui.Run(() => Ui.Call(card, "bAddShareholder_Click"));
+            Select(Grid, Holder("Ткаченко Богдан", "sh_id"));
+            ui.Run(() => Ui.Call(card, "bDeleteShareholder_Click"));
+            Assert.Equal("1", Value("t_reestr", "count(*)", "where zza_id = " + fMain.zza_id));
+            Assert.Equal(new[] { Day.ToString("dd.MM.yyyy") }, Get<ComboBox>(card, "cbR_date").Items.Cast<cMisc.AddValue>().Select(d => d.Display));
         }
 
         [Fact]
