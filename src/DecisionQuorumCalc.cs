@@ -136,7 +136,7 @@ namespace PrireVia
                 // A decision passes only when its share is strictly above the quorum percent.
                 // Example: a 50% quorum with 500 of 1000 shares gives exactly 50, which fails. Any
                 // one failing quorum rejects the whole decision.
-                if (adr_positive / total * 100 <= q_percent)
+                if (total == 0 || adr_positive / total * 100 <= q_percent)
                     return 0;
             }
 
