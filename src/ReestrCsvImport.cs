@@ -154,14 +154,20 @@ namespace PrireVia
             if (m_r_id == 0)
                 throw new Exception("Помилка при додаванні реєстру");
 
-            // The first pass only counts lines to size the progress bar. The stream is rewound
-            // before each pass, so the count matches the rows that get inserted.
+            // The first pass counts lines to size the progress bar and checks that every row has
+            // at least 17 fields. The stream is rewound before each pass, so the count matches the
+            // rows that get inserted.
             sr.BaseStream.Position = 0;
             // Сначала узнаем количество строк
             int nlines = 0;
             while (sr.EndOfStream == false)
             {
-                sr.ReadLine();
+                string line = sr.ReadLine();
+                if (line.Split(new char[] { ';' }).Length < 17)
+                {
+                    sr.Close();
+                    throw new Exception("Структура csv-файлу не відповідає специфікації");
+                }
                 nlines += 1;
             }
             pb.Visible = true;
@@ -181,8 +187,8 @@ namespace PrireVia
 
                 string[] fields = s.Split(new char[] { ';' });
 
-                // Every row must have at least 17 fields. A short row throws, and rows inserted
-                // before it are not rolled back.
+                // Every row must have at least 17 fields. Short rows are refused by the first
+                // pass, before any row is inserted.
                 if (fields.Length < 17)
                 {
                     throw new Exception("Структура csv-файлу не відповідає специфікації");
