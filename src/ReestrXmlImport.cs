@@ -308,21 +308,26 @@ namespace PrireVia
       catch (Exception ex)
       {
         // Only a register date created by this run is removed on failure; a date that already
-        // existed is kept. Shareholder rows inserted before the failure are not deleted here, and
-        // a failure inside the delete itself is swallowed so the original error still reaches the
-        // caller.
-        if (bReestrCreated)
+        // existed is kept. Rows of this issue inserted for the register before the failure are
+        // deleted, and a failure inside the delete is reported together with the original error.
+        try
         {
-          // якщо реєстр було створено до цього - видаляємо його!
-          try
+          lFilter.Clear();
+          cSQL.AddToList(lFilter, "r_id", m_r_id.ToString());
+          cSQL.AddToList(lFilter, "s_id", m_s_id.ToString());
+          cSQL.mModify("DELETE", "t_shareholder", new System.Collections.Generic.List<cSQL.myFieldValue>(), lFilter);
+          cSQL.mModify("DELETE", "t_shares_stored", new System.Collections.Generic.List<cSQL.myFieldValue>(), lFilter);
+          if (bReestrCreated)
           {
+            // якщо реєстр було створено до цього - видаляємо його!
             lFilter.Clear();
             cSQL.AddToList(lFilter, "r_id", m_r_id.ToString());
             cSQL.mModify("DELETE", "t_reestr", new System.Collections.Generic.List<cSQL.myFieldValue>(), lFilter);
           }
-          catch (Exception)
-          {
-          }
+        }
+        catch (Exception delEx)
+        {
+          throw new Exception(ex.Message + "; " + delEx.Message, ex);
         }
         // Rethrowing with "throw ex" replaces the stack trace with this location; Import shows
         // only the message.
