@@ -30,6 +30,7 @@ namespace PrireVia
         };
         private cXML myXML = new cXML();
         private string xml_path = "";
+        private HashSet<XmlElement> remappedFields = new HashSet<XmlElement>();
 
         public cImportZZAFromXML(string filename)
         {
@@ -210,7 +211,7 @@ namespace PrireVia
                     }
                     foreach (XmlElement childNode3 in childNode.ChildNodes)
                     {
-                        if (childNode3.GetAttribute("name") == fieldName)
+                        if (childNode3.GetAttribute("name") == fieldName && remappedFields.Add(childNode3))
                         {
                             XmlAttribute xmlAttribute = myXML.xmlDoc.CreateAttribute("value");
                             xmlAttribute.Value = fieldValue;
