@@ -636,7 +636,7 @@ namespace PrireVia
 
             for (int i = 0; i < myForm.Controls.Count; i++)
             {
-                if (myForm.Controls[i].Name != "" && myForm.Controls[i].Tag.ToString() == "access")
+                if (myForm.Controls[i].Name != "" && Convert.ToString(myForm.Controls[i].Tag) == "access")
                 {
                     controlName = myForm.Controls[i].Name;
                     myTable.Clear();
@@ -649,7 +649,7 @@ namespace PrireVia
                         }
                         else if (cSQL.GetFieldValue(myTable[0], "ra_is_visible") == "1")
                         {
-                            myForm.Controls[i].Enabled = true;
+                            myForm.Controls[i].Enabled = false;
                         }
                         else
                         {
@@ -665,7 +665,7 @@ namespace PrireVia
                     {
                         for (int j = 0; j < myForm.MainMenuStrip.Items.Count; j++)
                         {
-                            if (myForm.MainMenuStrip.Items[j].Tag.ToString() == "access")
+                            if (Convert.ToString(myForm.MainMenuStrip.Items[j].Tag) == "access")
                             {
                                 controlName = myForm.MainMenuStrip.Items[j].Name;
                                 myTable.Clear();
@@ -678,7 +678,7 @@ namespace PrireVia
                                     }
                                     else if (cSQL.GetFieldValue(myTable[0], "ra_is_visible") == "1")
                                     {
-                                        myForm.MainMenuStrip.Items[j].Enabled = true;
+                                        myForm.MainMenuStrip.Items[j].Enabled = false;
                                     }
                                     else
                                     {
@@ -692,7 +692,7 @@ namespace PrireVia
 
                                 for (int k = 0; k < ((ToolStripMenuItem)myForm.MainMenuStrip.Items[j]).DropDownItems.Count; k++)
                                 {
-                                    if (((ToolStripMenuItem)myForm.MainMenuStrip.Items[j]).DropDownItems[k].Tag.ToString() == "access")
+                                    if (Convert.ToString(((ToolStripMenuItem)myForm.MainMenuStrip.Items[j]).DropDownItems[k].Tag) == "access")
                                     {
                                         controlName = ((ToolStripMenuItem)myForm.MainMenuStrip.Items[j]).DropDownItems[k].Name;
                                         myTable.Clear();
@@ -705,7 +705,7 @@ namespace PrireVia
                                             }
                                             else if (cSQL.GetFieldValue(myTable[0], "ra_is_visible") == "1")
                                             {
-                                                ((ToolStripMenuItem)myForm.MainMenuStrip.Items[j]).DropDownItems[k].Enabled = true;
+                                                ((ToolStripMenuItem)myForm.MainMenuStrip.Items[j]).DropDownItems[k].Enabled = false;
                                             }
                                             else
                                             {
@@ -730,7 +730,7 @@ namespace PrireVia
                         string[] tabPageToRemove = new string[((TabControl)myForm.Controls[i]).TabPages.Count];
                         for (int k = 0; k < ((TabControl)myForm.Controls[i]).TabPages.Count; k++)
                         {
-                            if (((TabControl)myForm.Controls[i]).TabPages[k].Tag.ToString() == "access")
+                            if (Convert.ToString(((TabControl)myForm.Controls[i]).TabPages[k].Tag) == "access")
                             {
                                 controlName = ((TabControl)myForm.Controls[i]).TabPages[k].Name;
                                 myTable.Clear();
@@ -1133,7 +1133,7 @@ namespace PrireVia
             if (q != "" && cMisc.ToInt32Safe(q) >= 0) {
                 return cMisc.ToInt32Safe(q);
             }
-            return 0;
+            return defprec;
         }
 
         public static int GetCountPrecision(int defprec)
@@ -1142,7 +1142,7 @@ namespace PrireVia
             if (q != "" && cMisc.ToInt32Safe(q) >= 0) {
                 return cMisc.ToInt32Safe(q);
             }
-            return 0;
+            return defprec;
         }
 
         public static string connectionString = "";

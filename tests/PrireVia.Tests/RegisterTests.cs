@@ -311,9 +311,9 @@ namespace PrireVia.Tests
             ui.On("fNotificationDocument", f => { Ui.Call(f, "bCreateText_file_Click"); f.Close(); });
             ui.Run(() => Ui.Call(card, "bShareholderList_Click"));
             string list = Document(cMisc.zzaDocumentsFolder + "shareholders.rtf");
-            Assert.Contains("Шевченко Тарас|паспорт СН 1|01001, м. Київ|300|300|38|", list);
+            Assert.Contains("Шевченко Тарас|паспорт СН 1|01001, м. Київ|300|300|37,5|", list);
             Assert.Contains("Бондаренко Марія|паспорт ТТ №777888", list);
-            Assert.Contains("|100|70|47|", list);
+            Assert.Contains("|100|70|46,66667|", list);
             Assert.True(list.IndexOf("UA9") > list.IndexOf("Шевченко Тарас"));
         }
 
@@ -422,7 +422,7 @@ namespace PrireVia.Tests
             ui.Run(() => Ui.Call(card, "bReestrAnalyze_Click"));
             Assert.Equal(new[] { "Всього акціонерів, в тому числі:=4|", "   акціонерів-фізичних осіб=3|", "   акціонерів-юридичних осіб=1|",
                 "Всього акціонерів, власників голосуючих акцій, в тому числі:=3|" }, rows.Take(4));
-            Assert.Equal(new[] { "Олійник Петро Іванович, акції=801|80%", "   голосуючі акції=801|80%", "ТОВ Рівно десята, акції=100|10%", "   голосуючі акції=100|10%" },
+            Assert.Equal(new[] { "Олійник Петро Іванович, акції=801|80,1%", "   голосуючі акції=801|80,1%", "ТОВ Рівно десята, акції=100|10%", "   голосуючі акції=100|10%" },
                 rows.Skip(12).Take(4));
             Assert.DoesNotContain(rows, r => r.StartsWith("Коваль"));
             changes = changes.Replace("\r\n", "\n");
