@@ -131,7 +131,7 @@ namespace PrireVia
 						upd = new List<cSQL.myFieldValue>();
 						wh = new List<cSQL.myFieldValue>();
 						cSQL.AddToList(upd, "aq_id", aq_id.ToString());
-						cSQL.AddToList(upd, "s_id", cMisc.SelectFieldValue("v_share_list", "s_id", "where s_name_long = '" + shareName + "'"));
+						cSQL.AddToList(upd, "s_id", cMisc.SelectFieldValue("v_share_list", "s_id", "where e_id = " + fMain.e_id + " and s_name_long = '" + shareName + "'"));
 						cSQL.AddToList(upd, "asq_create_datetime", String.Format("{0:yyyyMMdd HH:mm:ss}", System.DateTime.Now));
 						cSQL.AddToList(upd, "asq_update_datetime", String.Format("{0:yyyyMMdd HH:mm:ss}", System.DateTime.Now));
 						cSQL.AddToList(upd, "asq_operator", fAutorization.u_id.ToString());
@@ -142,7 +142,7 @@ namespace PrireVia
 					upd = new List<cSQL.myFieldValue>();
 					wh = new List<cSQL.myFieldValue>();
 					cSQL.AddToList(wh, "aq_id", aq_id.ToString());
-					cSQL.AddToList(wh, "s_id", cMisc.SelectFieldValue("v_share_list", "s_id", "where s_name_long = '" + shareName + "'"));
+					cSQL.AddToList(wh, "s_id", cMisc.SelectFieldValue("v_share_list", "s_id", "where e_id = " + fMain.e_id + " and s_name_long = '" + shareName + "'"));
 					cSQL.mModify("DELETE", "t_agenda_share_quorum", upd, wh);
 				}
 			}
