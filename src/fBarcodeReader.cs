@@ -180,9 +180,10 @@ namespace PrireVia
                         for (int i = 0; i < lDecs.Count; i++)
                         {
                             lAd_id = Convert.ToInt32(cSQL.GetFieldValue(lDecs[i], "ad_id"));
-                            // aq_id and adr_id are looked up by ad_id alone here.
-                            lAq_id = Convert.ToInt32(cMisc.SelectFieldValue("v_agenda_decision_results", "aq_id", "where ad_id = " + lAd_id));
-                            lAdr_id = cMisc.ToInt32Safe(cMisc.SelectFieldValue("t_agenda_decision_results", "adr_id", "where ad_id = " + lAd_id));
+                            // aq_id is chosen by ad_id and the shareholder's share class, and adr_id by ad_id and aq_id.
+                            lAq_id = Convert.ToInt32(cMisc.SelectFieldValue("t_agenda_decision, t_agenda_quorum, t_agenda_share_quorum",
+                                "t_agenda_quorum.aq_id", "where t_agenda_decision.sa_id=t_agenda_quorum.sa_id and t_agenda_quorum.aq_id = t_agenda_share_quorum.aq_id and t_agenda_decision.ad_id=" + lAd_id + " and s_id=" + lS_id));
+                            lAdr_id = cMisc.ToInt32Safe(cMisc.SelectFieldValue("t_agenda_decision_results", "adr_id", "where ad_id = " + lAd_id + " and aq_id = " + lAq_id));
                             if (lAdr_id == 0) { lAdr_id = InsertAgenda_decision_result(lAd_id, lAq_id); }
                             if (lAd_count_adr_id == 0) { lAd_count_adr_id = lAdr_id; }
 
@@ -216,8 +217,9 @@ namespace PrireVia
                         for (int i = 0; i < lDecs.Count; i++)
                         {
                             lAd_id = Convert.ToInt32(cSQL.GetFieldValue(lDecs[i], "ad_id"));
-                            lAq_id = Convert.ToInt32(cMisc.SelectFieldValue("v_agenda_decision_results", "aq_id", "where ad_id = " + lAd_id));
-                            lAdr_id = cMisc.ToInt32Safe(cMisc.SelectFieldValue("t_agenda_decision_results", "adr_id", "where ad_id = " + lAd_id));
+                            lAq_id = Convert.ToInt32(cMisc.SelectFieldValue("t_agenda_decision, t_agenda_quorum, t_agenda_share_quorum",
+                                "t_agenda_quorum.aq_id", "where t_agenda_decision.sa_id=t_agenda_quorum.sa_id and t_agenda_quorum.aq_id = t_agenda_share_quorum.aq_id and t_agenda_decision.ad_id=" + lAd_id + " and s_id=" + lS_id));
+                            lAdr_id = cMisc.ToInt32Safe(cMisc.SelectFieldValue("t_agenda_decision_results", "adr_id", "where ad_id = " + lAd_id + " and aq_id = " + lAq_id));
                             if (lAdr_id == 0) { lAdr_id = InsertAgenda_decision_result(lAd_id, lAq_id); }
                             if (lAd_count_adr_id == 0) { lAd_count_adr_id = lAdr_id; }
 
