@@ -233,6 +233,7 @@ namespace PrireVia
             bDeleteAgendaSrResults.Enabled = dgvAgendaSrResults.RowCount >= 1;
             smiDeleteAgendaSrResults.Enabled = bDeleteAgendaSrResults.Enabled;
             bEditAgenda.Enabled = dgvAgenda.RowCount >= 1;
+            smiEditAgenda.Enabled = bEditAgenda.Enabled;
             this.bClearResults.Enabled = dgvAgenda.RowCount >= 1;
             // The buyout list is offered only if some question of this meeting has
             // sa_obligatory_buyout = 1.
