@@ -164,7 +164,7 @@ namespace PrireVia
 
             // Every MDI window is closed before re-login, so no window opened by the previous user
             // stays on screen.
-            for (i = 0; i < this.MdiChildren.Length; i++)
+            for (i = this.MdiChildren.Length - 1; i >= 0; i--)
             {
                 this.MdiChildren[i].Close();
             }
