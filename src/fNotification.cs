@@ -258,14 +258,14 @@ namespace PrireVia
                 List<cSQL.myFieldValue> listCondition = new List<cSQL.myFieldValue>();
                 List<cSQL.myFieldValue> list2 = new List<cSQL.myFieldValue>();
                 // Only the row of the first selected cell is deleted, even when several rows are
-                // selected. A 'd' row removes from t_document by d_id, and any other kind removes
+                // selected. A 'd' row removes from t_document by d_id, and a 'b' row removes
                 // from t_bulletin by b_id.
                 if (this.dgvDocuments.Rows[this.dgvDocuments.SelectedCells[0].RowIndex].Cells[2].Value.ToString() == "d")
                 {
                     cSQL.AddToList(list2, "d_id", this.dgvDocuments.Rows[this.dgvDocuments.SelectedCells[0].RowIndex].Cells[0].Value.ToString());
                     cSQL.mModify("DELETE", "t_document", listCondition, list2);
                 }
-                else
+                else if (this.dgvDocuments.Rows[this.dgvDocuments.SelectedCells[0].RowIndex].Cells[2].Value.ToString() == "b")
                 {
                     cSQL.AddToList(list2, "b_id", this.dgvDocuments.Rows[this.dgvDocuments.SelectedCells[0].RowIndex].Cells[0].Value.ToString());
                     cSQL.mModify("DELETE", "t_bulletin", listCondition, list2);
