@@ -198,7 +198,7 @@ namespace PrireVia
                 // The registration number is relative to the first registration of this meeting.
                 // For example, sr_id 105 with min(sr_id) 101 gives number 5.
                 int reg_num = my_sr_id - Convert.ToInt32(cMisc.SelectFieldValue("v_shareholder_registered", "min(sr_id)", "where sr_id is not null and zza_id = " + fMain.zza_id)) + 1;
-                string sh_representative = cMisc.PrepareForRtfOut(cSQL.GetFieldValue(aList[0], "sr_representative"));
+                string sh_representative = cSQL.GetFieldValue(aList[0], "sr_representative");
 
                 Dictionary<string, string> fieldsInternalDict = new Dictionary<string, string>() { };
                 // This fills a template word only when a representative is recorded. Otherwise it
