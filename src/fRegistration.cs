@@ -440,7 +440,7 @@ namespace PrireVia
         }
 
         /// <summary>
-        /// Returns 0 for empty, non-numeric or overflowing text. It warns on bad or negative input.
+        /// Returns 0 for empty, non-numeric, overflowing or negative text. It warns on bad or negative input.
         /// </summary>
         private int GetRows()
         {
@@ -454,6 +454,7 @@ namespace PrireVia
                 if (rows < 0)
                 {
                     MessageBox.Show("Вкажіть, будь ласка, ціле, невід'ємне число", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    rows = 0;
                 }
             }
             catch (OverflowException ex)
