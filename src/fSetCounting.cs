@@ -82,7 +82,7 @@ namespace PrireVia
 				dgvResults.Rows[7].Cells[0].Value = "Не голосували (бюлетенів)";
 				dgvResults.Rows[8].Cells[0].Value = "Всього (голосів)";
 				dgvResults.Rows[9].Cells[0].Value = "Всього (бюлетенів)";
-				for (int i = dgvResults.Columns.Count - 1; i > 3; i--)
+				for (int i = dgvResults.Columns.Count - 1; i > 2; i--)
 					dgvResults.Columns.Remove(dgvResults.Columns[i].Name);
 				m_aq_columns_map.Clear();
 				bool is_first = true;
@@ -121,11 +121,9 @@ namespace PrireVia
 			}
 
 			// Barcode entry and invalid ballots apply only to bulletin voting.
-			if (cMisc.SelectFieldValue("v_agenda_decision_results", "ap_name", "where ad_id = " + m_ad_id) != "bulletin")
-			{
-				bGetCountFromBarcodeText.Enabled = false;
-				bIllegalBulletins.Enabled = false;
-			}
+			bool is_bulletin = cMisc.SelectFieldValue("v_agenda_decision_results", "ap_name", "where ad_id = " + m_ad_id) == "bulletin";
+			bGetCountFromBarcodeText.Enabled = is_bulletin;
+			bIllegalBulletins.Enabled = is_bulletin;
 			this.bSetPositive.Enabled = get_positive_enabled();
 			this.bCreateReport.Enabled = cMisc.QueryHasRows("select * from t_agenda_decision_results where ad_id = " + m_ad_id);
 			this.m_illegal_bulletin_edit_enabled = !cMisc.QueryHasRows("select * from t_illegal_bulletin where b_id = (select b_id from t_bulletin_subagenda where sa_id = " + sa_id + ")") && !m_recalc_from_sr;
@@ -282,7 +280,7 @@ namespace PrireVia
 			if (!cMisc.ZZAFinished())
 				return;
 			// This check also keeps column 0 out, which the step below would turn into -1.
-			if (!this.get_positive_enabled())
+			if (!this.get_positive_enabled() || this.cbCountingBlocked.Checked)
 				return;
 
 			int grid_row_idx = dgvResults.SelectedCells[0].RowIndex;
@@ -569,7 +567,7 @@ namespace PrireVia
 
 		private void dgvResults_Click(object sender, EventArgs e)
 		{
-			this.bSetPositive.Enabled = get_positive_enabled();
+			this.bSetPositive.Enabled = get_positive_enabled() && !this.cbCountingBlocked.Checked;
 		}
 
 		bool get_positive_enabled()
@@ -593,7 +591,7 @@ namespace PrireVia
 
 		private void dgvResults_CellEnter(object sender, DataGridViewCellEventArgs e)
 		{
-			this.bSetPositive.Enabled = get_positive_enabled();
+			this.bSetPositive.Enabled = get_positive_enabled() && !this.cbCountingBlocked.Checked;
 		}
 
 		private void cbCountingBlocked_CheckedChanged(object sender, EventArgs e)
@@ -627,6 +625,7 @@ namespace PrireVia
 				m_is_clearing = true;
 				this.FormRefresh(m_ad_id, 0);
 				m_is_clearing = false;
+				this.FormRefresh(m_ad_id, 0);
 				// Tells the other windows that the results changed.
 				CallBackMy.callbackEventHandler(0);
 			}
