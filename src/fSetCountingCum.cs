@@ -635,7 +635,7 @@ namespace PrireVia {
                             m_sa_cum_results.m_adresults[kvp.Key] = kvp.Value;
                         }
                         ChangeCounts();
-                        bSave.Enabled = is_changed;
+                        bSave.Enabled = bSave.Enabled || is_changed;
                     }
                 }
             } else if (rowIndex == m_candidates_count - 1 + 2 || rowIndex == m_candidates_count - 1 + 3) {
@@ -948,6 +948,7 @@ namespace PrireVia {
                 m_is_clearing = true;
                 FormRefresh(m_ad_id, 0);
                 m_is_clearing = false;
+                FormRefresh(m_ad_id, 0);
                 CallBackMy.callbackEventHandler(0);
             }
         }
