@@ -230,7 +230,7 @@ namespace PrireVia
                 fieldsInternalDict["sr_name"] = sh_representative != "" ? cMisc.PrepareForRtfOut(sh_representative) : cSQL.GetFieldValue(aList[0], "sh_name");
                 // "#,#0" rounds to a whole number with group separators of the current culture.
                 // For example, 12345.6 becomes "12,346" under an English culture.
-                fieldsInternalDict["sr_kl_share"] = Convert.ToDouble(sr_kl_share).ToString("#,#0", System.Globalization.CultureInfo.CurrentCulture);
+                fieldsInternalDict["sr_kl_share"] = cMisc.ToDoubleSafe(sr_kl_share).ToString("#,#0", System.Globalization.CultureInfo.CurrentCulture);
                 fieldsInternalDict["sh_kl_share"] = Convert.ToDouble(cSQL.GetFieldValue(aList[0], "sh_kl_share")).ToString("#,#0", System.Globalization.CultureInfo.CurrentCulture);
                 fieldsInternalDict["sh_kl_share_desc"] = qci.GetDescription();
                 fieldsInternalDict["sr_id"] = my_sr_id.ToString();

@@ -94,6 +94,7 @@ namespace PrireVia
             {
                 bAnnul_registration.Visible = false;
             }
+            string stored_reason = sr_refuse_reason.Text;
             if (sr_edit == true)
             {
                 if (sr_refuse_reason.Text != "")
@@ -122,6 +123,11 @@ namespace PrireVia
             // Brings the reason text box and the minimum height into line with the list's current
             // state.
             sr_refuse_reason_list_TextChanged(this, new EventArgs());
+            if (sr_edit == true && sr_refuse_reason_list.Text == "Інше" && sr_refuse_reason.Text != stored_reason)
+            {
+                sr_refuse_reason.Text = stored_reason;
+                bSave.Enabled = false;
+            }
 
             if (cMisc.SelectFieldValue("v_shareholder_registered", "sh_type", "where sh_id = " + sh_id) == "0")
             {
@@ -250,7 +256,7 @@ namespace PrireVia
             {//печатать бюллетени
                 // pr_bulletin is the number of ballots printed. It is added to the meeting total,
                 // so for example 120 given plus 5 printed stores 125.
-                pr_bulletin = fNotificationDocument.PrintShareholderBallot(fMain.zza_id, sh_id, sr_id, Convert.ToDouble(sr_kl_share.Text));
+                pr_bulletin = fNotificationDocument.PrintShareholderBallot(fMain.zza_id, sh_id, sr_id, cMisc.ToDoubleSafe(sr_kl_share.Text));
 
                 l_source.Clear();
                 l_condition.Clear();
