@@ -351,7 +351,7 @@ namespace PrireVia
         }
 
         /// <summary>
-        /// "Інше" unlocks free text and clears it. Any other item is copied in verbatim as the
+        /// "Інше" unlocks free text and clears a reason copied from the list. Any other item is copied in verbatim as the
         /// stored reason. Both cases set the minimum height to 660, and the form is grown if it is
         /// smaller.
         /// </summary>
@@ -362,7 +362,10 @@ namespace PrireVia
                 if (sr_refuse_reason_list.Text == "Інше")
                 {
                     sr_refuse_reason.Enabled = true;
-                    sr_refuse_reason.Text = "";
+                    if (sr_refuse_reason_list.FindStringExact(sr_refuse_reason.Text) >= 0)
+                    {
+                        sr_refuse_reason.Text = "";
+                    }
                     MinimumSize = new Size(MinimumSize.Width, 660);
                 }
                 else
