@@ -454,7 +454,7 @@ namespace PrireVia
 
         /// <summary>
         /// Returns the row limit from search settings. Empty text gives 0, and so does text that
-        /// fails to parse; a negative value is warned about but still returned.
+        /// fails to parse; a negative value is warned about and gives 0 as well.
         /// </summary>
         private int GetRows()
         {
@@ -467,7 +467,10 @@ namespace PrireVia
                 Rows = Convert.ToInt32(m_shsearchsettings.Show_rows);
 
                 if (Rows < 0)
+                {
                     MessageBox.Show("Вкажіть, будь ласка, ціле, невід'ємне число", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    Rows = 0;
+                }
             }
             catch (OverflowException err)
             {
