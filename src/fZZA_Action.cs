@@ -120,8 +120,14 @@ namespace PrireVia
 
                         // The file name is read as <isin>_<date>_<owner...>.dbf. Part 0 is looked
                         // up in QuorumCalc and part 1 is used as a yyyyMMdd date. A name with
-                        // fewer than two underscores throws here, before the try block.
+                        // fewer than two underscores is refused with a warning.
                         string[] fnsplit = file.Split("_".ToCharArray());
+
+                        if (fnsplit.Length < 3)
+                        {
+                            MessageBox.Show("Необхідно обрати один з файлів " + folder + "*_*_owner....dbf", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            return;
+                        }
 
                         // Only the OWNER file may be picked; INFO and ATHER are derived from the
                         // same two-part prefix. For example, 'X_20210415_OWNER_1251.dbf' gives
