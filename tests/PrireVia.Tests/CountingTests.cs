@@ -232,6 +232,27 @@ namespace PrireVia.Tests
         }
 
         [Fact]
+        public void Clearing_a_scanned_question_in_its_window_lets_its_votes_be_entered_by_hand()
+        {
+            Ui ui = new Ui();
+            Meeting m = NewMeeting();
+            Scan(ui, "0" + m.ad1 + " 0" + m.sr[0]);
+            ui.On("fSetCounting", f =>
+            {
+                Ui.Call(f, "bClearResults_Click");
+                DataGridView grid = Ui.Get<DataGridView>(f, "dgvResults");
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                ui.On("fSetVoiceCount", v => { Ui.Text(v, "count", "500"); Ui.Call(v, "bSave_Click"); });
+                Ui.Call(f, "bSetPositive_Click");
+                Ui.Call(f, "bSave_Click");
+                f.Close();
+            });
+            using (fCounting counting = Counting())
+                ui.Run(() => Ui.Call(counting, "bEditAgenda_Click"));
+            Assert.Equal("500", Adr(m.ad1, "adr_positive"));
+        }
+
+        [Fact]
         public void Cumulative_totals_are_entered_by_hand_and_elect_the_three_leaders()
         {
             Ui ui = new Ui();
@@ -422,6 +443,13 @@ namespace PrireVia.Tests
             cSQL.AddToList(key, "aq_id", aq_id.ToString());
             cSQL.mModify("UPDATE", "t_agenda_quorum", fv, key);
             Assert.Equal(new[] { 0, 1 }, new[] { accepted(750), accepted(751) });
+
+            // A quorum of an issue that no holder on the register has gives no votes to pass by.
+            Insert("t_share", "e_id", fMain.e_id, "s_isin", "UA9" + fMain.e_edrpou + "0", "s_type", 1, "s_class", "A", "s_number", 200, "s_face_value", 10);
+            fv.Clear();
+            cSQL.AddToList(fv, "s_id", Max("t_share", "s_id").ToString());
+            cSQL.mModify("UPDATE", "t_agenda_share_quorum", fv, key);
+            Assert.Equal(0, accepted(751));
         }
 
         [Fact]

@@ -221,12 +221,15 @@ namespace PrireVia.Tests
         public void Register_files_with_a_wrong_structure_issue_or_repeated_issue_are_refused()
         {
             Meeting();
-            string shortRow = Csv(common, Day, CommonRows[0]), bad = Path.Combine(Path.GetTempPath(), "bad.xml");
+            string shortRow = Csv(common, Day, CommonRows[0]), shortLast = Csv(common, Day, CommonRows[0]), bad = Path.Combine(Path.GetTempPath(), "bad.xml");
             File.WriteAllText(shortRow, "\"" + Day.ToString("dd.MM.yyyy") + "\";\"1001\";\"ДУ\"");
+            // A short row after good ones leaves none of the file, so the issue can be imported after it.
+            File.AppendAllText(shortLast, File.ReadAllText(shortRow));
             File.WriteAllText(bad, "<ShareholderRegister><RecordDate/></ShareholderRegister>");
-            foreach (string file in new[] { shortRow, Csv("UA0000000000", Day, CommonRows[0]), Csv(common, Day, CommonRows[0]), Csv(common, Day, CommonRows[0]), bad })
+            foreach (string file in new[] { shortRow, shortLast, Csv("UA0000000000", Day, CommonRows[0]), Csv(common, Day, CommonRows[0]), Csv(common, Day, CommonRows[0]), bad })
                 Import(file);
             Assert.Equal(new[] {
+                "Помилка при завантаженні переліку акціонерів: Структура csv-файлу не відповідає специфікації",
                 "Помилка при завантаженні переліку акціонерів: Структура csv-файлу не відповідає специфікації",
                 "Помилка при завантаженні переліку акціонерів: Не знайдено випуск акцій товариства, за яким складено перелік акціонерів",
                 "Імпорт переліку акціонерів за " + Day.ToString("dd.MM.yyyy") + " завершено",
