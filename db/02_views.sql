@@ -292,7 +292,7 @@ LEFT JOIN t_candidate_info ci ON ci.ad_id = ad.ad_id AND ci.ci_parent_id IS NULL
 LEFT JOIN t_rb_sb_members sbm ON sbm.sbm_id = ci.sbm_id
 GO
 
--- fNotificationDocument.11 reads "select *" by position: column 26 is sbm_name and column 27
+-- fNotificationDocument.CandidateInfo reads "select *" by position: column 26 is sbm_name and column 27
 -- ci_presented_shareholder (0-based), and prints the other columns in this order. The *_a
 -- columns fill the legal-entity panel of the candidate form.
 CREATE VIEW v_candidate_info AS
