@@ -9,7 +9,7 @@ using Xunit;
 namespace PrireVia.Tests
 {
     /// <summary>
-    /// The main window's jobs (issue 6): issuer choice, change of user, exit, issuer requisites,
+    /// The main window's jobs: issuer choice, change of user, exit, issuer requisites,
     /// licences, the list of meetings, users, settings, manual and about box; then the login
     /// check, the one-off licence date check and cMisc's text rules.
     /// </summary>
@@ -84,7 +84,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J02_issuer_is_chosen_at_start_up_and_from_the_menu_where_the_working_one_stays_selected()
+        public void Issuer_is_chosen_at_start_up_and_from_the_menu_where_the_working_one_stays_selected()
         {
             Ui ui = new Ui();
             int first = Db.NewIssuer();
@@ -120,7 +120,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J03_change_user_closes_the_windows_keeps_the_user_when_cancelled_and_switches_on_login()
+        public void Change_user_closes_the_windows_keeps_the_user_when_cancelled_and_switches_on_login()
         {
             Ui ui = new Ui();
             Db.Connect();
@@ -143,7 +143,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J04_exit_closes_the_main_window_and_deletes_the_files_of_the_temporary_folder_only()
+        public void Exit_closes_the_main_window_and_deletes_the_files_of_the_temporary_folder_only()
         {
             Ui ui = new Ui();
             Db.NewIssuer();
@@ -159,7 +159,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J05_issuer_requisites_refuse_an_empty_name_then_save_and_list_the_positions_of_each_governing_body()
+        public void Issuer_requisites_refuse_an_empty_name_then_save_and_list_the_positions_of_each_governing_body()
         {
             Ui ui = new Ui();
             int e_id = Db.NewIssuer();
@@ -208,7 +208,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J05_requisites_from_a_meeting_card_keep_the_set_another_meeting_uses_and_repoint_this_meeting()
+        public void Requisites_from_a_meeting_card_keep_the_set_another_meeting_uses_and_repoint_this_meeting()
         {
             Ui ui = new Ui();
             Db.NewIssuer();
@@ -227,7 +227,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J06_licence_file_that_fails_its_check_is_refused_and_nothing_is_written()
+        public void Licence_file_that_fails_its_check_is_refused_and_nothing_is_written()
         {
             Ui ui = new Ui();
             Db.NewIssuer();
@@ -249,7 +249,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J07_licence_is_deleted_only_when_confirmed()
+        public void Licence_is_deleted_only_when_confirmed()
         {
             Ui ui = new Ui();
             Db.NewIssuer();
@@ -271,7 +271,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J08_meeting_list_opens_the_chosen_meeting_and_no_other_while_its_card_is_open()
+        public void Meeting_list_opens_the_chosen_meeting_and_no_other_while_its_card_is_open()
         {
             Ui ui = new Ui();
             Db.NewIssuer();
@@ -295,7 +295,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J10_users_are_added_checked_edited_and_made_inactive_but_not_the_one_logged_in()
+        public void Users_are_added_checked_edited_and_made_inactive_but_not_the_one_logged_in()
         {
             Ui ui = new Ui();
             Db.Connect();
@@ -336,7 +336,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J11_settings_refuse_an_empty_server_and_save_the_database_server_the_program_then_uses()
+        public void Settings_refuse_an_empty_server_and_save_the_database_server_the_program_then_uses()
         {
             Ui ui = new Ui();
             Db.Connect();
@@ -359,7 +359,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J12_J13_manual_link_fails_with_a_warning_only_and_about_box_shows_the_version()
+        public void Manual_link_fails_with_a_warning_only_and_about_box_shows_the_version()
         {
             Ui ui = new Ui();
             Db.NewIssuer();

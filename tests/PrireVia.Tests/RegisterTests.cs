@@ -11,9 +11,9 @@ using Xunit;
 namespace PrireVia.Tests
 {
     /// <summary>
-    /// The register of shareholders, the mailing documents and the ballots of a meeting (J19-J29,
-    /// J38, J39) through the meeting card and the dialogs it opens, and the rules they rest on: csv
-    /// and xml register parsing, the analysis thresholds and the ballot numbering.
+    /// The register of shareholders, the mailing documents and the ballots of a meeting through
+    /// the meeting card and the dialogs it opens, and the rules they rest on: csv and xml register
+    /// parsing, the analysis thresholds and the ballot numbering.
     /// </summary>
     public class RegisterTests
     {
@@ -172,7 +172,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J19_a_register_date_is_added_once_and_deleted()
+        public void A_register_date_is_added_once_and_deleted()
         {
             Meeting();
             ui.On("fReestrAdd", f => { Get<DateTimePicker>(f, "r_date").Value = Day; Ui.Call(f, "bSave_Click"); });
@@ -189,7 +189,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J20_csv_and_xml_registers_are_imported_and_another_issuers_register_is_refused()
+        public void Csv_and_xml_registers_are_imported_and_another_issuers_register_is_refused()
         {
             Meeting();
             Import(Csv(common, Day, CommonRows));
@@ -238,7 +238,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J21_shareholders_are_added_edited_deleted_and_an_imported_one_unlocked()
+        public void Shareholders_are_added_edited_deleted_and_an_imported_one_unlocked()
         {
             Meeting();
             Import(Csv(common, Day, CommonRows));
@@ -291,7 +291,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J22_the_list_is_searched_by_name_and_by_address_once_set()
+        public void The_list_is_searched_by_name_and_by_address_once_set()
         {
             Meeting();
             Import(Csv(common, Day, CommonRows));
@@ -306,7 +306,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J23_the_shareholder_list_gives_each_issue_with_the_holders_share_of_votes()
+        public void The_shareholder_list_gives_each_issue_with_the_holders_share_of_votes()
         {
             Meeting();
             Import(Csv(common, Day, CommonRows));
@@ -321,7 +321,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J24_mailing_documents_and_own_templates_are_stored_and_written_for_the_selected_shareholders()
+        public void Mailing_documents_and_own_templates_are_stored_and_written_for_the_selected_shareholders()
         {
             Meeting();
             Import(Csv(common, Day, CommonRows));
@@ -376,7 +376,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J25_an_address_edited_in_the_previous_register_is_imported_for_the_holder_not_for_a_co_owner()
+        public void An_address_edited_in_the_previous_register_is_imported_for_the_holder_not_for_a_co_owner()
         {
             Meeting();
             Import(Csv(common, Day.AddDays(-7), CommonRows));
@@ -407,7 +407,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J26_analysis_takes_holders_from_a_tenth_of_the_votes_and_reports_a_changed_name_but_not_co_owners()
+        public void Analysis_takes_holders_from_a_tenth_of_the_votes_and_reports_a_changed_name_but_not_co_owners()
         {
             Meeting();
             Import(Csv(common, Day.AddDays(-7), "1|ДУ|1||Олійник Петро|||||801||801", "1|ДУ|3||Коваль Олена|||||0||0", "1|ДУ|3||Коваль Іван|||||0||0"));
@@ -434,7 +434,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J27_a_ballot_needs_a_question_and_is_edited_and_deleted()
+        public void A_ballot_needs_a_question_and_is_edited_and_deleted()
         {
             Meeting();
             Agenda("Про звіт", 1, 1);
@@ -458,7 +458,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J28_all_ballots_are_made_one_per_item_numbered_in_the_order_of_consideration()
+        public void All_ballots_are_made_one_per_item_numbered_in_the_order_of_consideration()
         {
             Meeting();
             Agenda("Про звіт", 1, 2);
@@ -480,7 +480,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J29_a_ballot_is_shown_for_a_shareholder_or_blank_and_its_approval_sample_written()
+        public void A_ballot_is_shown_for_a_shareholder_or_blank_and_its_approval_sample_written()
         {
             Meeting();
             Import(Csv(common, Day, CommonRows));
@@ -508,7 +508,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J38_J39_the_meeting_is_exported_to_xml_and_a_registration_made_from_it_imported()
+        public void The_meeting_is_exported_to_xml_and_a_registration_made_from_it_imported()
         {
             Meeting();
             Import(Csv(common, Day, CommonRows));
@@ -524,7 +524,7 @@ namespace PrireVia.Tests
             ui.Run(() => Ui.Call(export, "OnClick", EventArgs.Empty));
             Assert.Equal("Необхідно зазначити статутний капітал емітента", ui.AllMessages);
 
-            // The issuer's capital: a row update, the test's input (fEmitent is J05).
+            // The issuer's capital: a row update, the test's input.
             var capital = new List<cSQL.myFieldValue>();
             var where = new List<cSQL.myFieldValue>();
             cSQL.AddToList(capital, "ea_capital", "10000");

@@ -9,7 +9,7 @@ using Xunit;
 namespace PrireVia.Tests
 {
     /// <summary>
-    /// Registration of shareholders for a meeting (J34, J40-J47): the meeting card's "Реєстрація
+    /// Registration of shareholders for a meeting: the meeting card's "Реєстрація
     /// акціонерів", the fRegistration window, its dialogs and the documents they write.
     /// </summary>
     public class RegistrationTests
@@ -167,7 +167,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J34_registration_needs_the_registration_commission_and_opens_one_window()
+        public void Registration_needs_the_registration_commission_and_opens_one_window()
         {
             Meeting(false);
             Assert.Null(Registration());
@@ -180,7 +180,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J40_registers_a_person_and_a_company_through_its_representative_and_writes_the_forms()
+        public void Registers_a_person_and_a_company_through_its_representative_and_writes_the_forms()
         {
             Meeting();
             fRegistration r = Registration();
@@ -206,7 +206,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J40_refusal_needs_a_reason_from_the_list_writes_the_decision_and_keeps_the_votes_out_of_the_quorum()
+        public void Refusal_needs_a_reason_from_the_list_writes_the_decision_and_keeps_the_votes_out_of_the_quorum()
         {
             Meeting();
             fRegistration r = Registration();
@@ -244,7 +244,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J41_cancels_a_registration_after_the_question_is_confirmed()
+        public void Cancels_a_registration_after_the_question_is_confirmed()
         {
             Meeting();
             fRegistration r = Registration();
@@ -267,7 +267,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J42_co_owners_register_their_account_once_and_their_consent_names_the_chosen_voter()
+        public void Co_owners_register_their_account_once_and_their_consent_names_the_chosen_voter()
         {
             Meeting();
             fRegistration r = Registration();
@@ -295,7 +295,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J43_a_second_representative_is_offered_the_votes_not_yet_registered_and_no_more()
+        public void A_second_representative_is_offered_the_votes_not_yet_registered_and_no_more()
         {
             Meeting();
             fRegistration r = Registration();
@@ -318,7 +318,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J44_registration_documents_list_the_ballots_and_the_form_and_show_the_form_of_the_selected_shareholder()
+        public void Registration_documents_list_the_ballots_and_the_form_and_show_the_form_of_the_selected_shareholder()
         {
             Meeting();
             fRegistration r = Registration();
@@ -342,7 +342,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J45_J46_the_commission_report_and_the_list_count_the_registered_votes()
+        public void The_commission_report_and_the_list_count_the_registered_votes()
         {
             Meeting();
             // The issuer's list columns (t_reg_report_field) are the test's input rows.
@@ -376,7 +376,7 @@ namespace PrireVia.Tests
         }
 
         [Fact]
-        public void J47_the_ballots_given_out_are_saved_up_to_the_registrations_times_the_ballots()
+        public void The_ballots_given_out_are_saved_up_to_the_registrations_times_the_ballots()
         {
             Meeting();
             fRegistration r = Registration();
