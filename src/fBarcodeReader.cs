@@ -180,7 +180,8 @@ namespace PrireVia
                         for (int i = 0; i < lDecs.Count; i++)
                         {
                             lAd_id = Convert.ToInt32(cSQL.GetFieldValue(lDecs[i], "ad_id"));
-                            // aq_id is chosen by ad_id and the shareholder's share class, and adr_id by ad_id and aq_id.
+                            // aq_id is chosen by ad_id and the shareholder's share class, and adr_id
+                            // by ad_id and aq_id.
                             lAq_id = Convert.ToInt32(cMisc.SelectFieldValue("t_agenda_decision, t_agenda_quorum, t_agenda_share_quorum",
                                 "t_agenda_quorum.aq_id", "where t_agenda_decision.sa_id=t_agenda_quorum.sa_id and t_agenda_quorum.aq_id = t_agenda_share_quorum.aq_id and t_agenda_decision.ad_id=" + lAd_id + " and s_id=" + lS_id));
                             lAdr_id = cMisc.ToInt32Safe(cMisc.SelectFieldValue("t_agenda_decision_results", "adr_id", "where ad_id = " + lAd_id + " and aq_id = " + lAq_id));

@@ -351,9 +351,9 @@ namespace PrireVia
         }
 
         /// <summary>
-        /// "Інше" unlocks free text and clears a reason copied from the list. Any other item is copied in verbatim as the
-        /// stored reason. Both cases set the minimum height to 660, and the form is grown if it is
-        /// smaller.
+        /// "Інше" unlocks free text and clears a reason copied from the list. Any other item is copied
+        /// in verbatim as the stored reason. Both cases set the minimum height to 660, and the form
+        /// is grown if it is smaller.
         /// </summary>
         private void sr_refuse_reason_list_TextChanged(object sender, EventArgs e)
         {

@@ -378,7 +378,8 @@ namespace PrireVia {
             // culture is stored as "12.50".
             cSQL.AddToList(lFV, "zza_stock_price", zza_stock_price.Text.Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, "."));
             cSQL.AddToList(lFV, "zza_documents_folder", zza_documents_folder.Text);
-            // Create time stays as the new-meeting wizard wrote it; the update time is rewritten on every save.
+            // Create time stays as the new-meeting wizard wrote it; the update time is rewritten on
+            // every save.
             cSQL.AddToList(lFV, "zza_update_datetime", string.Format("{0:yyyyMMdd HH:mm:ss}", DateTime.Now));
             cSQL.AddToList(lFV, "zza_operator", fAutorization.u_id.ToString());
             cSQL.AddToList(lFVW, "zza_id", fMain.zza_id.ToString());
