@@ -157,62 +157,60 @@ namespace PrireVia
 
         public static void Process(int zza_id, string filename)
         {
-            cXML cXML = new cXML();
-            List<List<cSQL.myFieldValue>> list = new List<List<cSQL.myFieldValue>>();
-            list = cSQL.SelectToList("select * from v_zza where zza_id = " + zza_id);
-            if (list.Count > 0)
+            cXML myXML = new cXML();
+            List<List<cSQL.myFieldValue>> zzaRows = cSQL.SelectToList("select * from v_zza where zza_id = " + zza_id);
+            if (zzaRows.Count > 0)
             {
-                cXML.CreateXML(filename);
-                System.Xml.XmlElement xmlElement = cXML.xmlDoc.CreateElement("zza");
-                xmlElement.SetAttribute("create_datetime", DateTime.Now.ToString());
-                for (int i = 0; i < list.Count; i++)
+                myXML.CreateXML(filename);
+                System.Xml.XmlElement zzaElement = myXML.xmlDoc.CreateElement("zza");
+                zzaElement.SetAttribute("create_datetime", DateTime.Now.ToString());
+                for (int i = 0; i < zzaRows.Count; i++)
                 {
-                    int num = 0;
-                    foreach (string key in tables)
+                    int tableIndex = 0;
+                    foreach (string tableName in tables)
                     {
-                        List<List<cSQL.myFieldValue>> list2 = new List<List<cSQL.myFieldValue>>();
-                        list2 = cSQL.SelectToList(string.Format(queries[num], zza_id));
-                        System.Xml.XmlElement xmlElement2 = cXML.xmlDoc.CreateElement("table");
-                        xmlElement2.SetAttribute("name", key);
-                        string text = "0";
-                        if (list2.Count > 0)
+                        List<List<cSQL.myFieldValue>> rows = cSQL.SelectToList(string.Format(queries[tableIndex], zza_id));
+                        System.Xml.XmlElement tableElement = myXML.xmlDoc.CreateElement("table");
+                        tableElement.SetAttribute("name", tableName);
+                        string lastId = "0";
+                        if (rows.Count > 0)
                         {
-                            text = ((!(key == "v_shareholder_registered") && !(key == "t_shareholder_registered")) ? ((!(key == "v_bulletin")) ? cMisc.SelectFieldValue(key, "max(" + list2[0][0].fName + ")", "") : cMisc.SelectFieldValue(key, "max(b_id)", "")) : cMisc.SelectFieldValue(key, "max(sr_id)", ""));
-                            if (text == "")
+                            lastId = ((tableName != "v_shareholder_registered" && tableName != "t_shareholder_registered") ? ((tableName != "v_bulletin") ? cMisc.SelectFieldValue(tableName, "max(" + rows[0][0].fName + ")", "") : cMisc.SelectFieldValue(tableName, "max(b_id)", "")) : cMisc.SelectFieldValue(tableName, "max(sr_id)", ""));
+                            if (lastId == "")
                             {
-                                text = "0";
+                                lastId = "0";
                             }
                         }
-                        xmlElement2.SetAttribute("last_id", text);
-                        xmlElement2.SetAttribute("new_rows_count", "0");
-                        if (list2.Count > 0)
+                        tableElement.SetAttribute("last_id", lastId);
+                        tableElement.SetAttribute("new_rows_count", "0");
+                        if (rows.Count > 0)
                         {
-                            for (int j = 0; j < list2.Count; j++)
+                            for (int j = 0; j < rows.Count; j++)
                             {
-                                System.Xml.XmlElement xmlElement3 = cXML.xmlDoc.CreateElement("row");
-                                for (int k = 0; k < list2[j].Count; k++)
+                                System.Xml.XmlElement rowElement = myXML.xmlDoc.CreateElement("row");
+                                for (int k = 0; k < rows[j].Count; k++)
                                 {
-                                    if (list2[j][k].fName.IndexOf("create_datetime") == -1 && list2[j][k].fName.IndexOf("update_datetime") == -1 && list2[j][k].fName.IndexOf("operator") == -1)
+                                    if (rows[j][k].fName.IndexOf("create_datetime") == -1 && rows[j][k].fName.IndexOf("update_datetime") == -1 && rows[j][k].fName.IndexOf("operator") == -1)
                                     {
-                                        if (list2[j][k].fName == "f_content")
+                                        if (rows[j][k].fName == "f_content")
                                         {
-                                            cXML.WriteXMLNode("field", xmlElement3, list2[j][k].fName, cFile.FileToString(Convert.ToInt32(cSQL.GetFieldValue(list2[j], "f_id"))));
+                                            myXML.WriteXMLNode("field", rowElement, rows[j][k].fName, cFile.FileToString(Convert.ToInt32(cSQL.GetFieldValue(rows[j], "f_id"))));
                                         }
                                         else
                                         {
-                                            cXML.WriteXMLNode("field", xmlElement3, list2[j][k].fName, list2[j][k].fValue);
+                                            myXML.WriteXMLNode("field", rowElement, rows[j][k].fName, rows[j][k].fValue);
                                         }
                                     }
                                 }
-                                xmlElement2.AppendChild(xmlElement3);
+                                tableElement.AppendChild(rowElement);
                             }
                         }
-                        xmlElement.AppendChild(xmlElement2);
-                        num++;
+                        zzaElement.AppendChild(tableElement);
+                        tableIndex++;
                     }
                 }
-                cXML.root.AppendChild(xmlElement);
-                cXML.SaveXML(filename);
+                myXML.root.AppendChild(zzaElement);
+                myXML.SaveXML(filename);
             }
         }
 

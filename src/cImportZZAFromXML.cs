@@ -46,121 +46,120 @@ namespace PrireVia
 
         public void Process()
         {
-            int num = 0;
-            string[] array = tables;
-            foreach (string text in array)
+            int tableIndex = 0;
+            foreach (string tableName in tables)
             {
-                foreach (XmlElement item in myXML.xmlDoc.SelectNodes("Root/zza/table"))
+                foreach (XmlElement table in myXML.xmlDoc.SelectNodes("Root/zza/table"))
                 {
-                    if (!(item.GetAttribute("name") == text))
+                    if (table.GetAttribute("name") != tableName)
                     {
                         continue;
                     }
-                    int[] tableAttributes = GetTableAttributes(text);
-                    foreach (XmlElement childNode in item.ChildNodes)
+                    int[] tableAttributes = GetTableAttributes(tableName);
+                    foreach (XmlElement row in table.ChildNodes)
                     {
-                        List<cSQL.myFieldValue> rowFields = GetRowFields(childNode);
-                        if (text == "t_zza" && Convert.ToInt32(GetFieldValue(rowFields, "zza_id")) != fMain.zza_id)
+                        List<cSQL.myFieldValue> rowFields = GetRowFields(row);
+                        if (tableName == "t_zza" && Convert.ToInt32(GetFieldValue(rowFields, "zza_id")) != fMain.zza_id)
                         {
-                            int num2 = Convert.ToInt32(GetFieldValue(rowFields, "zza_id"));
-                            if (cMisc.SelectFieldValue("v_zza", "e_edrpou", "where zza_id = " + fMain.zza_id) != cMisc.SelectFieldValue("v_zza", "e_edrpou", "where zza_id = " + num2))
+                            int fileZzaId = Convert.ToInt32(GetFieldValue(rowFields, "zza_id"));
+                            if (cMisc.SelectFieldValue("v_zza", "e_edrpou", "where zza_id = " + fMain.zza_id) != cMisc.SelectFieldValue("v_zza", "e_edrpou", "where zza_id = " + fileZzaId))
                             {
-                                MessageBox.Show(string.Concat("Зазначений xml-файл містить дані про проведення загальних зборів акціонерів іншого підприємства (", cMisc.SelectFieldValue("v_emitent_attributes", "ea_name", "where ea_id = (select ea_id from v_zza where zza_id = " + num2 + ")"), " - ", cMisc.SelectFieldValue("v_zza", "e_edrpou", "where zza_id = " + num2), ")"), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox.Show(string.Concat("Зазначений xml-файл містить дані про проведення загальних зборів акціонерів іншого підприємства (", cMisc.SelectFieldValue("v_emitent_attributes", "ea_name", "where ea_id = (select ea_id from v_zza where zza_id = " + fileZzaId + ")"), " - ", cMisc.SelectFieldValue("v_zza", "e_edrpou", "where zza_id = " + fileZzaId), ")"), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             }
                             else
                             {
-                                MessageBox.Show("Зазначений xml-файл містить дані про проведення інших загальних зборів акціонерів (за " + cMisc.SelectFieldValue("v_zza", "zza_date", "where zza_id = " + num2) + "р.)", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox.Show("Зазначений xml-файл містить дані про проведення інших загальних зборів акціонерів (за " + cMisc.SelectFieldValue("v_zza", "zza_date", "where zza_id = " + fileZzaId) + "р.)", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             }
                             return;
                         }
-                        List<cSQL.myFieldValue> list = new List<cSQL.myFieldValue>();
-                        List<cSQL.myFieldValue> list2 = new List<cSQL.myFieldValue>();
-                        if (Convert.ToInt32(GetFieldValue(rowFields, suffixes[num] + "_id")) > tableAttributes[0])
+                        List<cSQL.myFieldValue> data = new List<cSQL.myFieldValue>();
+                        List<cSQL.myFieldValue> condition = new List<cSQL.myFieldValue>();
+                        if (Convert.ToInt32(GetFieldValue(rowFields, suffixes[tableIndex] + "_id")) > tableAttributes[0])
                         {
-                            if (text != "t_file")
+                            if (tableName != "t_file")
                             {
-                                int num3 = Convert.ToInt32(GetFieldValue(rowFields, suffixes[num] + "_id"));
-                                foreach (cSQL.myFieldValue item2 in rowFields)
+                                int oldId = Convert.ToInt32(GetFieldValue(rowFields, suffixes[tableIndex] + "_id"));
+                                foreach (cSQL.myFieldValue field in rowFields)
                                 {
-                                    if (!(item2.fName == suffixes[num] + "_id"))
+                                    if (field.fName != suffixes[tableIndex] + "_id")
                                     {
-                                        cSQL.AddToList(list, item2.fName, item2.fValue);
+                                        cSQL.AddToList(data, field.fName, field.fValue);
                                     }
                                 }
-                                cSQL.AddToList(list, suffixes[num] + "_create_datetime", $"{DateTime.Now:yyyyMMdd HH:mm:ss}");
-                                cSQL.AddToList(list, suffixes[num] + "_update_datetime", $"{DateTime.Now:yyyyMMdd HH:mm:ss}");
-                                cSQL.AddToList(list, suffixes[num] + "_operator", fAutorization.u_id.ToString());
-                                cSQL.mModify("INSERT", text, list, list2);
-                                int num4 = Convert.ToInt32(cMisc.SelectFieldValue(text, suffixes[num] + "_id", string.Concat("where ", suffixes[num], "_operator = ", fAutorization.u_id, " order by ", suffixes[num], "_id desc")));
-                                if (num3 != num4)
+                                cSQL.AddToList(data, suffixes[tableIndex] + "_create_datetime", $"{DateTime.Now:yyyyMMdd HH:mm:ss}");
+                                cSQL.AddToList(data, suffixes[tableIndex] + "_update_datetime", $"{DateTime.Now:yyyyMMdd HH:mm:ss}");
+                                cSQL.AddToList(data, suffixes[tableIndex] + "_operator", fAutorization.u_id.ToString());
+                                cSQL.mModify("INSERT", tableName, data, condition);
+                                int newId = Convert.ToInt32(cMisc.SelectFieldValue(tableName, suffixes[tableIndex] + "_id", string.Concat("where ", suffixes[tableIndex], "_operator = ", fAutorization.u_id, " order by ", suffixes[tableIndex], "_id desc")));
+                                if (oldId != newId)
                                 {
-                                    if (text == "t_shareholder_registered")
+                                    if (tableName == "t_shareholder_registered")
                                     {
-                                        UpdateXMLNode("t_agenda_decision_sr_results", "sr_id", num4.ToString(), "sr_id", num3.ToString());
-                                        UpdateXMLNode("t_illegal_bulletin", "sr_id", num4.ToString(), "sr_id", num3.ToString());
+                                        UpdateXMLNode("t_agenda_decision_sr_results", "sr_id", newId.ToString(), "sr_id", oldId.ToString());
+                                        UpdateXMLNode("t_illegal_bulletin", "sr_id", newId.ToString(), "sr_id", oldId.ToString());
                                     }
-                                    if (text == "t_agenda_decision_results")
+                                    if (tableName == "t_agenda_decision_results")
                                     {
-                                        UpdateXMLNode("t_agenda_decision_sr_results", "adr_id", num4.ToString(), "adr_id", num3.ToString());
+                                        UpdateXMLNode("t_agenda_decision_sr_results", "adr_id", newId.ToString(), "adr_id", oldId.ToString());
                                     }
                                 }
                             }
                             else
                             {
-                                int num5 = Convert.ToInt32(GetFieldValue(rowFields, suffixes[num] + "_id"));
+                                int oldFileId = Convert.ToInt32(GetFieldValue(rowFields, suffixes[tableIndex] + "_id"));
                                 string importFilePath = GetImportFilePath(GetFieldValue(rowFields, "f_name") + "." + GetFieldValue(rowFields, "f_type"));
                                 cFile.StringToFile(GetFieldValue(rowFields, "f_content"), importFilePath, false);
-                                int num6 = cFile.Insert(importFilePath);
-                                if (num5 != num6)
+                                int newFileId = cFile.Insert(importFilePath);
+                                if (oldFileId != newFileId)
                                 {
-                                    UpdateXMLNode("t_document", "d_file", num6.ToString(), "d_file", num5.ToString());
+                                    UpdateXMLNode("t_document", "d_file", newFileId.ToString(), "d_file", oldFileId.ToString());
                                 }
                             }
                         }
-                        else if (!(text == "t_file") && !(text == "t_document"))
+                        else if (tableName != "t_file" && tableName != "t_document")
                         {
-                            foreach (cSQL.myFieldValue item3 in rowFields)
+                            foreach (cSQL.myFieldValue field in rowFields)
                             {
-                                if (item3.fName == suffixes[num] + "_id")
+                                if (field.fName == suffixes[tableIndex] + "_id")
                                 {
-                                    cSQL.AddToList(list2, item3.fName, item3.fValue);
+                                    cSQL.AddToList(condition, field.fName, field.fValue);
                                     continue;
                                 }
-                                cSQL.AddToList(list, item3.fName, item3.fValue);
+                                cSQL.AddToList(data, field.fName, field.fValue);
                             }
-                            cSQL.AddToList(list, suffixes[num] + "_update_datetime", $"{DateTime.Now:yyyyMMdd HH:mm:ss}");
-                            cSQL.AddToList(list, suffixes[num] + "_operator", fAutorization.u_id.ToString());
-                            cSQL.mModify("UPDATE", text, list, list2);
+                            cSQL.AddToList(data, suffixes[tableIndex] + "_update_datetime", $"{DateTime.Now:yyyyMMdd HH:mm:ss}");
+                            cSQL.AddToList(data, suffixes[tableIndex] + "_operator", fAutorization.u_id.ToString());
+                            cSQL.mModify("UPDATE", tableName, data, condition);
                         }
                     }
                 }
-                num++;
+                tableIndex++;
             }
             MessageBox.Show("Імпорт даних про проведення загальних зборів акціонерів з xml-файлу виконано", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         private int[] GetTableAttributes(string tableName)
         {
-            int[] array = new int[2];
-            foreach (XmlElement item in myXML.xmlDoc.SelectNodes("Root/zza/table"))
+            int[] attributes = new int[2];
+            foreach (XmlElement table in myXML.xmlDoc.SelectNodes("Root/zza/table"))
             {
-                if (item.GetAttribute("name") == tableName)
+                if (table.GetAttribute("name") == tableName)
                 {
-                    array[0] = Convert.ToInt32(item.GetAttribute("last_id"));
-                    array[1] = Convert.ToInt32(item.GetAttribute("new_rows_count"));
+                    attributes[0] = Convert.ToInt32(table.GetAttribute("last_id"));
+                    attributes[1] = Convert.ToInt32(table.GetAttribute("new_rows_count"));
                 }
             }
-            return array;
+            return attributes;
         }
 
         private static List<cSQL.myFieldValue> GetRowFields(XmlElement myRow)
         {
-            List<cSQL.myFieldValue> list = new List<cSQL.myFieldValue>();
-            foreach (XmlElement childNode in myRow.ChildNodes)
+            List<cSQL.myFieldValue> fields = new List<cSQL.myFieldValue>();
+            foreach (XmlElement field in myRow.ChildNodes)
             {
-                cSQL.AddToList(list, childNode.GetAttribute("name"), childNode.GetAttribute("value"));
+                cSQL.AddToList(fields, field.GetAttribute("name"), field.GetAttribute("value"));
             }
-            return list;
+            return fields;
         }
 
         private static string GetImportFilePath(string fileName)
@@ -189,33 +188,33 @@ namespace PrireVia
 
         public void UpdateXMLNode(string tableName, string fieldName, string fieldValue, string conditionName, string conditionValue)
         {
-            foreach (XmlElement item in myXML.xmlDoc.SelectNodes("Root/zza/table"))
+            foreach (XmlElement table in myXML.xmlDoc.SelectNodes("Root/zza/table"))
             {
-                if (item.GetAttribute("name") != tableName)
+                if (table.GetAttribute("name") != tableName)
                 {
                     continue;
                 }
-                foreach (XmlElement childNode in item.ChildNodes)
+                foreach (XmlElement row in table.ChildNodes)
                 {
-                    bool flag = false;
-                    foreach (XmlElement childNode2 in childNode.ChildNodes)
+                    bool conditionMatched = false;
+                    foreach (XmlElement field in row.ChildNodes)
                     {
-                        if (childNode2.GetAttribute("name") == conditionName && childNode2.GetAttribute("value") == conditionValue)
+                        if (field.GetAttribute("name") == conditionName && field.GetAttribute("value") == conditionValue)
                         {
-                            flag = true;
+                            conditionMatched = true;
                         }
                     }
-                    if (!flag)
+                    if (!conditionMatched)
                     {
                         continue;
                     }
-                    foreach (XmlElement childNode3 in childNode.ChildNodes)
+                    foreach (XmlElement field in row.ChildNodes)
                     {
-                        if (childNode3.GetAttribute("name") == fieldName && remappedFields.Add(childNode3))
+                        if (field.GetAttribute("name") == fieldName && remappedFields.Add(field))
                         {
                             XmlAttribute xmlAttribute = myXML.xmlDoc.CreateAttribute("value");
                             xmlAttribute.Value = fieldValue;
-                            childNode3.Attributes.Append(xmlAttribute);
+                            field.Attributes.Append(xmlAttribute);
                             myXML.xmlDoc.Save(xml_path);
                         }
                     }
