@@ -256,19 +256,19 @@ namespace PrireVia
                 (MessageBox.Show("Ви дійсно бажаєте видалити даний документ?", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes))
             {
                 List<cSQL.myFieldValue> listCondition = new List<cSQL.myFieldValue>();
-                List<cSQL.myFieldValue> list2 = new List<cSQL.myFieldValue>();
+                List<cSQL.myFieldValue> listWhere = new List<cSQL.myFieldValue>();
                 // Only the row of the first selected cell is deleted, even when several rows are
                 // selected. A 'd' row removes from t_document by d_id, and a 'b' row removes
                 // from t_bulletin by b_id.
                 if (this.dgvDocuments.Rows[this.dgvDocuments.SelectedCells[0].RowIndex].Cells[2].Value.ToString() == "d")
                 {
-                    cSQL.AddToList(list2, "d_id", this.dgvDocuments.Rows[this.dgvDocuments.SelectedCells[0].RowIndex].Cells[0].Value.ToString());
-                    cSQL.mModify("DELETE", "t_document", listCondition, list2);
+                    cSQL.AddToList(listWhere, "d_id", this.dgvDocuments.Rows[this.dgvDocuments.SelectedCells[0].RowIndex].Cells[0].Value.ToString());
+                    cSQL.mModify("DELETE", "t_document", listCondition, listWhere);
                 }
                 else if (this.dgvDocuments.Rows[this.dgvDocuments.SelectedCells[0].RowIndex].Cells[2].Value.ToString() == "b")
                 {
-                    cSQL.AddToList(list2, "b_id", this.dgvDocuments.Rows[this.dgvDocuments.SelectedCells[0].RowIndex].Cells[0].Value.ToString());
-                    cSQL.mModify("DELETE", "t_bulletin", listCondition, list2);
+                    cSQL.AddToList(listWhere, "b_id", this.dgvDocuments.Rows[this.dgvDocuments.SelectedCells[0].RowIndex].Cells[0].Value.ToString());
+                    cSQL.mModify("DELETE", "t_bulletin", listCondition, listWhere);
                 }
                 this.FormRefresh(0);
             }
@@ -317,36 +317,36 @@ namespace PrireVia
                     // calls below take a printer argument.
                     cFile.AddPrinterConnection(printer);
                     cFile.SetDefaultPrinter(printer);
-                    int num3 = this.dgvDocuments.SelectedRows.Count;
+                    int selectedCount = this.dgvDocuments.SelectedRows.Count;
                     int index = 0;
                     while (index < this.dgvDocuments.SelectedRows.Count)
                     {
                         // Rows are taken from the end of SelectedRows backwards, so they are
                         // handled in reverse of the collection's order. Cell 1 holds the file id,
                         // which is what the print and show helpers take.
-                        int id = Convert.ToInt32(this.dgvDocuments.SelectedRows[(num3 - 1) - index].Cells[1].Value);
-                        if (this.dgvDocuments.SelectedRows[(num3 - 1) - index].Cells[2].Value.ToString() == "d")
+                        int id = Convert.ToInt32(this.dgvDocuments.SelectedRows[(selectedCount - 1) - index].Cells[1].Value);
+                        if (this.dgvDocuments.SelectedRows[(selectedCount - 1) - index].Cells[2].Value.ToString() == "d")
                         {
                             // The document kind is looked up by file id, not by d_id. Kinds with a
                             // writer get per-shareholder output; any other kind prints the stored
                             // file once.
-                            string objA = cMisc.SelectFieldValue("v_document", "dt_name", "where d_file = " + id);
-                            if (objA == "envelope")
+                            string dtName = cMisc.SelectFieldValue("v_document", "dt_name", "where d_file = " + id);
+                            if (dtName == "envelope")
                             {
                                 // Printing passes 1 and false to the writers, while showing passes
                                 // 0 and true. The empty string and these values match the calls in
                                 // bShow_Click.
                                 fNotificationDocument.envelopeWrite(this.selected_sh_id, id, "", new decimal(1), false);
                             }
-                            else if (objA == "enclosure_list")
+                            else if (dtName == "enclosure_list")
                             {
                                 fNotificationDocument.enclosure_listWrite(this.selected_sh_id, id, "", new decimal(1), false);
                             }
-                            else if (objA == "delivery_msg")
+                            else if (dtName == "delivery_msg")
                             {
                                 fNotificationDocument.delivery_msgWrite(this.selected_sh_id, id, "", new decimal(1), false);
                             }
-                            else if (objA == "shareholders_info")
+                            else if (dtName == "shareholders_info")
                             {
                                 fNotificationDocument.ShareholdersInfoWrite(this.selected_sh_id, id, "", new decimal(1), false);
                             }
@@ -363,14 +363,14 @@ namespace PrireVia
                                 }
                             }
                         }
-                        else if (this.dgvDocuments.SelectedRows[(num3 - 1) - index].Cells[2].Value.ToString() == "b")
+                        else if (this.dgvDocuments.SelectedRows[(selectedCount - 1) - index].Cells[2].Value.ToString() == "b")
                         {
                             for (int i = 0; i < this.selected_sh_id.Count<int>(); i++)
                             {
                                 // A ballot is produced only if the shareholder's share class
                                 // (s_id) counts toward quorum for at least one sub-agenda item on
                                 // the ballot (cell 0 is b_id).
-                                if (cMisc.QueryHasRows("select * from v_agenda_share_quorum where sa_id in (select sa_id from t_bulletin_subagenda where b_id = " + this.dgvDocuments.SelectedRows[(num3 - 1) - index].Cells[0].Value + ") and s_id = " + cMisc.SelectFieldValue("t_shareholder", "s_id", "where sh_id = " + this.selected_sh_id[i])))
+                                if (cMisc.QueryHasRows("select * from v_agenda_share_quorum where sa_id in (select sa_id from t_bulletin_subagenda where b_id = " + this.dgvDocuments.SelectedRows[(selectedCount - 1) - index].Cells[0].Value + ") and s_id = " + cMisc.SelectFieldValue("t_shareholder", "s_id", "where sh_id = " + this.selected_sh_id[i])))
                                 {
                                     double srKlShare = 0.0;
                                     // With no registration record, the share count comes from the
@@ -387,17 +387,17 @@ namespace PrireVia
                                     // The last argument is the shareholder position followed by
                                     // the row position as text. For example, i = 2 and index = 0
                                     // give "20".
-                                    fNotificationDocument.PrintSingleBallot(Convert.ToInt32(this.dgvDocuments.SelectedRows[(num3 - 1) - index].Cells[0].Value), this.selected_sh_id[i], this.selected_sr_id[i], srKlShare, i.ToString() + index.ToString());
+                                    fNotificationDocument.PrintSingleBallot(Convert.ToInt32(this.dgvDocuments.SelectedRows[(selectedCount - 1) - index].Cells[0].Value), this.selected_sh_id[i], this.selected_sr_id[i], srKlShare, i.ToString() + index.ToString());
                                 }
                             }
                         }
-                        else if (this.dgvDocuments.SelectedRows[(num3 - 1) - index].Cells[2].Value.ToString() == "reg_form")
+                        else if (this.dgvDocuments.SelectedRows[(selectedCount - 1) - index].Cells[2].Value.ToString() == "reg_form")
                         {
                             // Only the first registration's shareholder decides between the plain
                             // and joint-owner form, and that choice then applies to every selected
                             // shareholder.
-                            int num6 = cMisc.ToInt32Safe(cMisc.SelectFieldValue("t_shareholder_registered", "sh_id", "where sr_id = " + this.selected_sr_id[0]));
-                            if (!cMisc.HasJointOwners(num6))
+                            int sh_id = cMisc.ToInt32Safe(cMisc.SelectFieldValue("t_shareholder_registered", "sh_id", "where sr_id = " + this.selected_sr_id[0]));
+                            if (!cMisc.HasJointOwners(sh_id))
                             {
                                 for (int i = 0; i < this.selected_sh_id.Count<int>(); i++)
                                 {
@@ -433,27 +433,27 @@ namespace PrireVia
             }
             else
             {
-                int num3 = this.dgvDocuments.SelectedRows.Count;
+                int selectedCount = this.dgvDocuments.SelectedRows.Count;
                 int index = 0;
                 while (index < this.dgvDocuments.SelectedRows.Count)
                 {
-                    int id = Convert.ToInt32(this.dgvDocuments.SelectedRows[(num3 - 1) - index].Cells[1].Value);
-                    if (this.dgvDocuments.SelectedRows[(num3 - 1) - index].Cells[2].Value.ToString() == "d")
+                    int id = Convert.ToInt32(this.dgvDocuments.SelectedRows[(selectedCount - 1) - index].Cells[1].Value);
+                    if (this.dgvDocuments.SelectedRows[(selectedCount - 1) - index].Cells[2].Value.ToString() == "d")
                     {
-                        string objA = cMisc.SelectFieldValue("v_document", "dt_name", "where d_file = " + id);
-                        if (objA == "envelope")
+                        string dtName = cMisc.SelectFieldValue("v_document", "dt_name", "where d_file = " + id);
+                        if (dtName == "envelope")
                         {
                             fNotificationDocument.envelopeWrite(this.selected_sh_id, id, "", new decimal(0), true);
                         }
-                        else if (objA == "enclosure_list")
+                        else if (dtName == "enclosure_list")
                         {
                             fNotificationDocument.enclosure_listWrite(this.selected_sh_id, id, "", new decimal(0), true);
                         }
-                        else if (objA == "delivery_msg")
+                        else if (dtName == "delivery_msg")
                         {
                             fNotificationDocument.delivery_msgWrite(this.selected_sh_id, id, "", new decimal(0), true);
                         }
-                        else if (objA == "shareholders_info")
+                        else if (dtName == "shareholders_info")
                         {
                             fNotificationDocument.ShareholdersInfoWrite(this.selected_sh_id, id, "", new decimal(0), true);
                         }
@@ -468,11 +468,11 @@ namespace PrireVia
                             }
                         }
                     }
-                    else if (this.dgvDocuments.SelectedRows[(num3 - 1) - index].Cells[2].Value.ToString() == "b")
+                    else if (this.dgvDocuments.SelectedRows[(selectedCount - 1) - index].Cells[2].Value.ToString() == "b")
                     {
                         for (int i = 0; i < this.selected_sh_id.Count<int>(); i++)
                         {
-                            if (cMisc.QueryHasRows("select * from v_agenda_share_quorum where sa_id in (select sa_id from t_bulletin_subagenda where b_id = " + this.dgvDocuments.SelectedRows[(num3 - 1) - index].Cells[0].Value + ") and s_id = " + cMisc.SelectFieldValue("t_shareholder", "s_id", "where sh_id = " + this.selected_sh_id[i])))
+                            if (cMisc.QueryHasRows("select * from v_agenda_share_quorum where sa_id in (select sa_id from t_bulletin_subagenda where b_id = " + this.dgvDocuments.SelectedRows[(selectedCount - 1) - index].Cells[0].Value + ") and s_id = " + cMisc.SelectFieldValue("t_shareholder", "s_id", "where sh_id = " + this.selected_sh_id[i])))
                             {
                                 double srKlShare = 0.0;
                                 if (this.selected_sr_id[i] == 0)
@@ -483,14 +483,14 @@ namespace PrireVia
                                 {
                                     srKlShare = Convert.ToDouble(cMisc.SelectFieldValue("t_shareholder_registered", "sr_kl_share", "where sr_id = " + this.selected_sr_id[i]));
                                 }
-                                fNotificationDocument.ShowSingleBallot(Convert.ToInt32(this.dgvDocuments.SelectedRows[(num3 - 1) - index].Cells[0].Value), this.selected_sh_id[i], this.selected_sr_id[i], srKlShare, i.ToString() + index.ToString());
+                                fNotificationDocument.ShowSingleBallot(Convert.ToInt32(this.dgvDocuments.SelectedRows[(selectedCount - 1) - index].Cells[0].Value), this.selected_sh_id[i], this.selected_sr_id[i], srKlShare, i.ToString() + index.ToString());
                             }
                         }
                     }
-                    else if (this.dgvDocuments.SelectedRows[(num3 - 1) - index].Cells[2].Value.ToString() == "reg_form")
+                    else if (this.dgvDocuments.SelectedRows[(selectedCount - 1) - index].Cells[2].Value.ToString() == "reg_form")
                     {
-                        int num6 = cMisc.ToInt32Safe(cMisc.SelectFieldValue("t_shareholder_registered", "sh_id", "where sr_id = " + this.selected_sr_id[0]));
-                        if (!cMisc.HasJointOwners(num6))
+                        int sh_id = cMisc.ToInt32Safe(cMisc.SelectFieldValue("t_shareholder_registered", "sh_id", "where sr_id = " + this.selected_sr_id[0]));
+                        if (!cMisc.HasJointOwners(sh_id))
                         {
                             for (int i = 0; i < this.selected_sh_id.Count<int>(); i++)
                             {
@@ -550,29 +550,29 @@ namespace PrireVia
                 // selected or the single one has a registration record.
                 if ((this.selected_sr_id.Count<int>() > 1) || (this.selected_sr_id[0] != 0))
                 {
-                    List<List<cSQL.myFieldValue>> list = new List<List<cSQL.myFieldValue>>();
+                    List<List<cSQL.myFieldValue>> listTemplate = new List<List<cSQL.myFieldValue>>();
                     if (cMisc.HasJointOwners(this.selected_sh_id[0]))
                     {
                         // Ordering by e_id desc puts a template for fMain.e_id ahead of shared
                         // ones (e_id null), then default templates first. Only the first row is
                         // used.
-                        list = cSQL.SelectToList("select * from v_template where tt_name = 'registration_form_coowners' and (e_id = " + fMain.e_id + " or e_id is null) order by e_id desc, t_is_default desc");
+                        listTemplate = cSQL.SelectToList("select * from v_template where tt_name = 'registration_form_coowners' and (e_id = " + fMain.e_id + " or e_id is null) order by e_id desc, t_is_default desc");
                     }
                     else
                     {
-                        list = cSQL.SelectToList("select * from v_template where tt_name = 'registration_form' and (e_id = " + fMain.e_id + " or e_id is null) order by e_id desc, t_is_default desc");
+                        listTemplate = cSQL.SelectToList("select * from v_template where tt_name = 'registration_form' and (e_id = " + fMain.e_id + " or e_id is null) order by e_id desc, t_is_default desc");
                     }
-                    if (list.Count > 0)
+                    if (listTemplate.Count > 0)
                     {
                         // The template row is appended after FillGrid, with t_id in cell 0 and the
                         // template file id in cell 1. It is dropped on the next refresh unless it
                         // is re-added here.
                         this.dgvDocuments.RowCount++;
-                        this.dgvDocuments.Rows[this.dgvDocuments.RowCount - 1].Cells[0].Value = cSQL.GetFieldValue(list[0], "t_id");
-                        this.dgvDocuments.Rows[this.dgvDocuments.RowCount - 1].Cells[1].Value = cSQL.GetFieldValue(list[0], "f_id");
+                        this.dgvDocuments.Rows[this.dgvDocuments.RowCount - 1].Cells[0].Value = cSQL.GetFieldValue(listTemplate[0], "t_id");
+                        this.dgvDocuments.Rows[this.dgvDocuments.RowCount - 1].Cells[1].Value = cSQL.GetFieldValue(listTemplate[0], "f_id");
                         this.dgvDocuments.Rows[this.dgvDocuments.RowCount - 1].Cells[2].Value = "reg_form";
-                        this.dgvDocuments.Rows[this.dgvDocuments.RowCount - 1].Cells[3].Value = cSQL.GetFieldValue(list[0], "tt_caption");
-                        this.dgvDocuments.Rows[this.dgvDocuments.RowCount - 1].Cells[4].Value = cSQL.GetFieldValue(list[0], "t_caption");
+                        this.dgvDocuments.Rows[this.dgvDocuments.RowCount - 1].Cells[3].Value = cSQL.GetFieldValue(listTemplate[0], "tt_caption");
+                        this.dgvDocuments.Rows[this.dgvDocuments.RowCount - 1].Cells[4].Value = cSQL.GetFieldValue(listTemplate[0], "t_caption");
                         this.dgvDocuments.AutoResizeColumns();
                     }
                 }

@@ -155,27 +155,27 @@ namespace PrireVia
 				// Only the first row is taken: the most recent r_date_norm, then by name. It
 				// serves as a sample shareholder for previewing the template. ToInt32Safe gives 0
 				// when there is no row, which the check below treats as "no shareholders".
-				int[] int_array = new int[] { cMisc.ToInt32Safe(cMisc.SelectFieldValue("v_shareholder", "sh_id", "where zza_id = " + fMain.zza_id + " order by r_date_norm desc, sh_name")) };
-				if (int_array[0] == 0)
+				int[] sh_ids = new int[] { cMisc.ToInt32Safe(cMisc.SelectFieldValue("v_shareholder", "sh_id", "where zza_id = " + fMain.zza_id + " order by r_date_norm desc, sh_name")) };
+				if (sh_ids[0] == 0)
 				{
 					MessageBox.Show("Немає жодного акціонера, що необхідно для генерації документа", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return;
 				}
 				if (tt_name == "envelope")
 				{
-					ucfpFile.FilePath = envelopeWrite(int_array, 0, template.SelectedValue.ToString(), 0, false);
+					ucfpFile.FilePath = envelopeWrite(sh_ids, 0, template.SelectedValue.ToString(), 0, false);
 				}
 				if (tt_name == "enclosure_list")
 				{
-					ucfpFile.FilePath = enclosure_listWrite(int_array, 0, template.SelectedValue.ToString(), 0, false);
+					ucfpFile.FilePath = enclosure_listWrite(sh_ids, 0, template.SelectedValue.ToString(), 0, false);
 				}
 				if (tt_name == "delivery_msg")
 				{
-					ucfpFile.FilePath = delivery_msgWrite(int_array, 0, template.SelectedValue.ToString(), 0, false);
+					ucfpFile.FilePath = delivery_msgWrite(sh_ids, 0, template.SelectedValue.ToString(), 0, false);
 				}
 				if (tt_name == "shareholders_info")
 				{
-					ucfpFile.FilePath = ShareholdersInfoWrite(int_array, 0, template.SelectedValue.ToString(), 0, false);
+					ucfpFile.FilePath = ShareholdersInfoWrite(sh_ids, 0, template.SelectedValue.ToString(), 0, false);
 				}
 			}
 			if (tt_name == "registration_commission_report")
