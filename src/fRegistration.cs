@@ -440,7 +440,8 @@ namespace PrireVia
         }
 
         /// <summary>
-        /// Returns 0 for empty, non-numeric, overflowing or negative text. It warns on bad or negative input.
+        /// Returns 0 for empty, non-numeric, overflowing or negative text. It warns on bad or
+        /// negative input.
         /// </summary>
         private int GetRows()
         {

@@ -94,7 +94,6 @@ namespace PrireVia
             {
                 bAnnul_registration.Visible = false;
             }
-            string stored_reason = sr_refuse_reason.Text;
             if (sr_edit == true)
             {
                 if (sr_refuse_reason.Text != "")
@@ -123,11 +122,6 @@ namespace PrireVia
             // Brings the reason text box and the minimum height into line with the list's current
             // state.
             sr_refuse_reason_list_TextChanged(this, new EventArgs());
-            if (sr_edit == true && sr_refuse_reason_list.Text == "Інше" && sr_refuse_reason.Text != stored_reason)
-            {
-                sr_refuse_reason.Text = stored_reason;
-                bSave.Enabled = false;
-            }
 
             if (cMisc.SelectFieldValue("v_shareholder_registered", "sh_type", "where sh_id = " + sh_id) == "0")
             {
@@ -346,8 +340,8 @@ namespace PrireVia
         }
 
         /// <summary>
-        /// "Інше" unlocks the text box and clears it for free text. Any other item copies its text
-        /// into the box and locks it.
+        /// "Інше" unlocks the text box for free text and clears a reason copied from the list. Any
+        /// other item copies its text into the box and locks it.
         /// </summary>
         private void sr_refuse_reason_list_TextChanged(object sender, EventArgs e)
         {
@@ -356,7 +350,10 @@ namespace PrireVia
                 if (sr_refuse_reason_list.Text == "Інше")
                 {
                     sr_refuse_reason.Enabled = true;
-                    sr_refuse_reason.Text = "";
+                    if (sr_refuse_reason_list.FindStringExact(sr_refuse_reason.Text) >= 0)
+                    {
+                        sr_refuse_reason.Text = "";
+                    }
                     this.MinimumSize = new Size(this.MinimumSize.Width, 660);
                 }
                 else
