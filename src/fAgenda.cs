@@ -76,7 +76,15 @@ namespace PrireVia {
                 return;
             }
 
-            string changeReasonFile = "";
+            // The stored change-reason file stays unless another one is chosen, or the path is
+            // cleared, in the file panel.
+            string changeReasonFile = ucfpA_change_reason_file.Changed ? "" : cMisc.SelectFieldValue("t_agenda", "a_change_reason_file", "where a_id = " + a_id);
+            if (ucfpA_change_reason_file.Changed && ucfpA_change_reason_file.FilePath != "") {
+                int fileId = cFile.Insert(ucfpA_change_reason_file.FilePath);
+                if (fileId == 0) return;
+                changeReasonFile = fileId.ToString();
+                ucfpA_change_reason_file.Changed = false;
+            }
             List<cSQL.myFieldValue> values = new List<cSQL.myFieldValue>();
             List<cSQL.myFieldValue> where = new List<cSQL.myFieldValue>();
             cSQL.AddToList(values, "zza_id", fMain.zza_id.ToString());

@@ -139,10 +139,14 @@ namespace PrireVia.Tests
             Db.NewIssuer();
             MeetingSetup.NewMeeting(DateTime.Today.AddDays(30));
             Form card = MeetingSetup.Card("tpAgenda");
+            string reason = TempFile("propozytsiia.txt", "Пропозиція акціонера");
             ui.On("fAgenda", a =>
             {
                 Ui.Call(a, "bSave_Click");
                 Ui.Text(a, "a_text", " Затвердження річного звіту.. ");
+                clFilePanel.ucFilePanel file = Ui.Get<clFilePanel.ucFilePanel>(a, "ucfpA_change_reason_file");
+                file.FilePath = reason;
+                file.Changed = true;
                 Ui.Call(a, "bSave_Click");
                 a.Close();
             });
@@ -160,6 +164,15 @@ namespace PrireVia.Tests
 
             Ui.Call(card, "FormRefresh", 0);
             DataGridView items = Ui.Get<DataGridView>(card, "dgvAgenda");
+            // The item's change-reason file is kept when the item is edited.
+            ui.On("fAgenda", a =>
+            {
+                Ui.Text(a, "a_change_reason", "Пропозиція акціонера");
+                Ui.Call(a, "bSave_Click");
+                a.Close();
+            });
+            ui.Run(() => Ui.Call(card, "bEditAgenda_Click"));
+            Assert.Equal("propozytsiia", Value("t_file", "f_name", "where f_id = (select a_change_reason_file from t_agenda " + zza + " and a_num = 1)"));
             items.CurrentCell = items.Rows[1].Cells[1];
             ui.Run(() => Ui.Call(card, "bDeleteAgenda_Click"));
             Assert.Equal("1", Value("t_agenda", "count(*)", zza));
