@@ -76,14 +76,11 @@ namespace PrireVia {
                 return;
             }
 
-            // The stored change-reason file stays unless another one is chosen, or the path is
-            // cleared, in the file panel.
-            string changeReasonFile = ucfpA_change_reason_file.Changed ? "" : cMisc.SelectFieldValue("t_agenda", "a_change_reason_file", "where a_id = " + a_id);
+            string changeReasonFile = "";
             if (ucfpA_change_reason_file.Changed && ucfpA_change_reason_file.FilePath != "") {
                 int fileId = cFile.Insert(ucfpA_change_reason_file.FilePath);
                 if (fileId == 0) return;
                 changeReasonFile = fileId.ToString();
-                ucfpA_change_reason_file.Changed = false;
             }
             List<cSQL.myFieldValue> values = new List<cSQL.myFieldValue>();
             List<cSQL.myFieldValue> where = new List<cSQL.myFieldValue>();
@@ -97,7 +94,12 @@ namespace PrireVia {
             // Nothing selected, or an empty list, stores an empty a_changed_id.
             cSQL.AddToList(values, "a_changed_id", a_changed_text.Items.Count > 0 && a_changed_text.SelectedIndex != -1 ? a_changed_text.SelectedValue.ToString() : "");
             cSQL.AddToList(values, "a_change_reason", a_change_reason.Text);
-            cSQL.AddToList(values, "a_change_reason_file", changeReasonFile);
+            // The stored change-reason file is written only when the file panel was changed
+            // (another file chosen, or the path cleared), so a save keeps it otherwise.
+            if (ucfpA_change_reason_file.Changed) {
+                cSQL.AddToList(values, "a_change_reason_file", changeReasonFile);
+                ucfpA_change_reason_file.Changed = false;
+            }
             cSQL.AddToList(values, "a_update_datetime", Now());
             cSQL.AddToList(values, "a_operator", fAutorization.u_id.ToString());
 
